@@ -7,13 +7,14 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Data;
 using DVR_Portal_2_0.Messages;
-using DVR_Portal_2_0.Models.DVR;
+using static DVR_Portal_2_0.Models.DVR;
 using DVR_Portal_2_0.Other;
 using GalaSoft.MvvmLight.Messaging;
 using System.Xml.Linq;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     public partial class MainWindowViewModel : ViewModelBase
     {
         #region Data Saving and Loading
@@ -790,7 +791,7 @@ namespace DVR_Portal_2_0.ViewModels
             //check if we have read all of the data and tell the screen to update metering related items
             if (RefreshAllData == true)
             {
-                if ((this._controlData.CurrentDVR.RTC_CONTROL == RTCControl.NONE) || (this._controlData.CurrentDVR.RTC_CONTROL == RTCControl.GET_TIME))
+                if ((this._controlData.CurrentDVR.RTC_CONTROL == RTCControl.WAIT_RTC_CMD) || (this._controlData.CurrentDVR.RTC_CONTROL == RTCControl.GET_TIME))
                 {
                     // update the pc time
                     this._eventLogViewModel.PCDateTime = DateTime.Now;

@@ -9,7 +9,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 using DVR_Portal_2_0.Models;
-using DVR_Portal_2_0.Models.DVR;
+using static DVR_Portal_2_0.Models.DVR;
 using DVR_Portal_2_0.Other;
 using DVR_Portal_2_0.Protocols;
 using DVR_Portal_2_0.Utilities;

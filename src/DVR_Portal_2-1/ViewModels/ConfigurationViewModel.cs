@@ -4,6 +4,7 @@ using Application = System.Windows.Application;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     partial class ConfigurationViewModel : ViewModelBase
     {
         #region public methods

@@ -13,6 +13,7 @@ using static DVR_Portal_2_0.Models.DVR;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
 	public partial class MainWindowViewModel : ViewModelBase
 	{
 		#region MISC

@@ -10,6 +10,7 @@ using GalaSoft.MvvmLight.Messaging;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     public class LoadConfigurationViewModel : ViewModelBase
     {
         // Destination...

@@ -782,7 +782,7 @@ namespace DVR_Portal_2_0.Models
         #endregion
     }
 
-    public class DVR2400 : DVR
+    public partial class DVR2400 : DVR
     {
         public DVR2400()
         {

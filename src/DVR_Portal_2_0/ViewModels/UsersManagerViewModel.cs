@@ -3,6 +3,7 @@ using System.Windows.Input;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     public class UsersManagerViewModel : ViewModelBase
     {
         #region Private Members

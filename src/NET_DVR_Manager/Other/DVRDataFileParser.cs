@@ -6,6 +6,7 @@ using DVR_Portal_2_0.Models;
 
 namespace DVR_Portal_2_0.Other
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     /// <summary>
     /// Responsible for parsing DVR data from an XML the Advanced Settings XML format into a DVR object.
     /// </summary>

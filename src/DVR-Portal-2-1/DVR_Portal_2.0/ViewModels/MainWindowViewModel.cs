@@ -18,17 +18,17 @@ using System.Data;
 
 using StatusMessage;
 using DVR_Portal_2_0.Models;
-using DVR_Portal_2_0.Models.DVR;
+using static DVR_Portal_2_0.Models.DVR;
 using DVR_Portal_2_0.Other;
 using DVR_Portal_2_0.Utilities;
 using DVR_Portal_2_0.Views;
 
-using File;
 
 
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     public partial class MainWindowViewModel : ViewModelBase
     {
         #region "REGULATION TAB CONTROL"

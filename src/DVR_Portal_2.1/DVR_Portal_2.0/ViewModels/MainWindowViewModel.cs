@@ -15,6 +15,7 @@ using System.Windows.Controls.Primitives;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     /// <summary>
     /// This class is the the view model for the main window. It is designed as an MVVM design pattern.
     /// All states belong to this class and not the view and is communicated to the view via binding between the state and a specific UI component (button, menu, etc);
@@ -801,7 +802,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     // apply the changes on a conditional basis
                     if ((_controlData.CurrentDVR.CFG_REG_MODE != DVR.RegulationMode.AVR1) &&
-                        (_controlData.CurrentDVR.CFG_REG_MODE != DVR.RegulationMode.System2))
+                        (_controlData.CurrentDVR.CFG_REG_MODE != DVR.RegulationMode.AVR3))
                     {
                         _controlData.CurrentDVR.REG_STEP_BIAS = 0;
 

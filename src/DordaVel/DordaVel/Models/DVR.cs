@@ -305,7 +305,7 @@ namespace DVR_Portal_2_0.Models
         protected byte GetBitField(byte[,,] groupArray, ushort addressToGet, ushort bitPositionToGet, ushort numberOfBitsToGet = 1)
         {
 
-            UInt16 value = (UInt16)((groupArray[CFG_PS_ACTIVE, addressToGet, 0] << 8) + groupArray[CFG_PS_ACTIVE, addressToGet, 1]);
+            UInt16 value = (UInt16)((groupArray[(int)CFG_PS_ACTIVE, addressToGet, 0] << 8) + groupArray[(int)CFG_PS_ACTIVE, addressToGet, 1]);
             uint x = 0xFFFFu >> (16 - numberOfBitsToGet);
             return (byte)((value >> (bitPositionToGet - numberOfBitsToGet + 1)) & x);
         }
@@ -327,9 +327,9 @@ namespace DVR_Portal_2_0.Models
             value = (UInt16)(value ^ 0xFFFF);
 
             newBitValue = (UInt16)(newBitValue << bitPositionToUpdate - numberOfBitsToUpdate + 1);
-            valueTemp = (UInt16)(((groupArray[CFG_PS_ACTIVE, addressToUpdate, 0] << 8) + (groupArray[CFG_PS_ACTIVE, addressToUpdate, 1])) & value | newBitValue);
-            groupArray[CFG_PS_ACTIVE, addressToUpdate, 0] = (byte)((valueTemp >> 8) & 0xFF);
-            groupArray[CFG_PS_ACTIVE, addressToUpdate, 1] = (byte)(valueTemp & 0xFF);
+            valueTemp = (UInt16)(((groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 0] << 8) + (groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 1])) & value | newBitValue);
+            groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 0] = (byte)((valueTemp >> 8) & 0xFF);
+            groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 1] = (byte)(valueTemp & 0xFF);
 
         }
 
@@ -342,8 +342,8 @@ namespace DVR_Portal_2_0.Models
             string returnString = string.Empty;
             for (ushort lI = 0; lI < numberOfRegisters; lI++)
             {
-                returnString += Convert.ToChar(groupArray[CFG_PS_ACTIVE, startingAddress + lI, 1]).ToString().TrimEnd((char)0x00);
-                returnString += Convert.ToChar(groupArray[CFG_PS_ACTIVE, startingAddress + lI, 0]).ToString().TrimEnd((char)0x00);
+                returnString += Convert.ToChar(groupArray[(int)CFG_PS_ACTIVE, startingAddress + lI, 1]).ToString().TrimEnd((char)0x00);
+                returnString += Convert.ToChar(groupArray[(int)CFG_PS_ACTIVE, startingAddress + lI, 0]).ToString().TrimEnd((char)0x00);
             }
 
             return returnString.Trim();
@@ -356,8 +356,8 @@ namespace DVR_Portal_2_0.Models
             int stringLength = (stringValue.Length % 2 == 0) ? stringValue.Length : stringValue.Length + 1;
             for (int lI = 0; lI < (stringLength / 2); lI++)
             {
-                groupArray[CFG_PS_ACTIVE, lI + startingAddress, 0] = 0x00;
-                groupArray[CFG_PS_ACTIVE, lI + startingAddress, 1] = 0x00;
+                groupArray[(int)CFG_PS_ACTIVE, lI + startingAddress, 0] = 0x00;
+                groupArray[(int)CFG_PS_ACTIVE, lI + startingAddress, 1] = 0x00;
             }
 
             // Convert string to byte array and copy
@@ -368,7 +368,7 @@ namespace DVR_Portal_2_0.Models
             int bytePosition = 1;
             foreach (byte b in bytes)
             {
-                groupArray[CFG_PS_ACTIVE, registerPosition, bytePosition] = (byte)b;
+                groupArray[(int)CFG_PS_ACTIVE, registerPosition, bytePosition] = (byte)b;
                 bytePosition = (bytePosition == 0) ? 1 : 0;
                 registerPosition = (bytePosition == 1) ? registerPosition + 1 : registerPosition;
             }
@@ -491,8 +491,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x10XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x10XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x10XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x10XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x10XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x10XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -502,8 +502,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x10XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x10XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x10XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x10XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -520,8 +520,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x11XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x11XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x11XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x11XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x11XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x11XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -531,8 +531,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x11XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x11XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x11XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x11XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -549,8 +549,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x20XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x20XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x20XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x20XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x20XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x20XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -560,8 +560,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x20XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x20XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x20XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x20XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -578,8 +578,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x30XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x30XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x30XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x30XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x30XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x30XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -589,8 +589,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x30XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x30XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x30XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x30XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -606,8 +606,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x31XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x31XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x31XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x31XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x31XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x31XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -617,8 +617,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x31XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x31XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x31XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x31XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -634,8 +634,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x40XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x40XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x40XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x40XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x40XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x40XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -645,8 +645,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x40XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x40XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x40XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x40XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -662,8 +662,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x50XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x50XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x50XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x50XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x50XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x50XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -673,8 +673,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x50XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x50XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x50XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x50XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -691,8 +691,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x51XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x51XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x51XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x51XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x51XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x51XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -702,8 +702,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x51XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x51XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x51XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x51XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -719,8 +719,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x52XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x52XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x52XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x52XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x52XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x52XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -730,8 +730,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x52XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x52XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x52XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x52XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -747,8 +747,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x53XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x53XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x53XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x53XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x53XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x53XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -758,8 +758,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x53XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x53XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x53XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x53XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 
@@ -776,8 +776,8 @@ namespace DVR_Portal_2_0.Models
                 byte[,] returnArray = new byte[_Group0x54XX.Length / 8, 2];
                 for (int lI = 0; lI < _Group0x54XX.Length / 8; lI++)
                 {
-                    returnArray[lI, 0] = _Group0x54XX[CFG_PS_ACTIVE, lI, 0];
-                    returnArray[lI, 1] = _Group0x54XX[CFG_PS_ACTIVE, lI, 1];
+                    returnArray[lI, 0] = _Group0x54XX[(int)CFG_PS_ACTIVE, lI, 0];
+                    returnArray[lI, 1] = _Group0x54XX[(int)CFG_PS_ACTIVE, lI, 1];
                 }
                 return returnArray;
             }
@@ -787,8 +787,8 @@ namespace DVR_Portal_2_0.Models
 
                 for (int lI = 0; lI < value.Length / 2; lI++)
                 {
-                    _Group0x54XX[CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
-                    _Group0x54XX[CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
+                    _Group0x54XX[(int)CFG_PS_ACTIVE, lI, 0] = value[lI, 0];
+                    _Group0x54XX[(int)CFG_PS_ACTIVE, lI, 1] = value[lI, 1];
 
                 }
 

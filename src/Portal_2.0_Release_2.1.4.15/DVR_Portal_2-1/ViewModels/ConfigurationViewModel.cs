@@ -7,6 +7,7 @@ using DVR_Portal_2_0.Models;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     partial class ConfigurationViewModel : ViewModelBase
     {
         /* Protections:Section */
@@ -19,7 +20,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {
                     //Overvoltage
                     case 0:
-                        _dvr.PROT_EN_CS_OV = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_CS_OV = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(),NumberStyles.Float, CultureInfo.InvariantCulture,out dlbuf))
                             _dvr.PROT_LEVEL_CS_OV = Math.Round(dlbuf, 1);
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
@@ -30,7 +31,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     //Undervoltage
                     case 1:
-                        _dvr.PROT_EN_CS_UV = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_CS_UV = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_CS_UV = Math.Round(dlbuf, 1);
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
@@ -41,7 +42,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     //Overexcitation
                     case 2:
-                        _dvr.PROT_EN_CS_OE = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_CS_OE = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_CS_OE = Math.Round(dlbuf, 2);
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
@@ -52,7 +53,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     //Underexcitation
                     case 3:
-                        _dvr.PROT_EN_CS_UE = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_CS_UE = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_CS_UE = Math.Round(dlbuf, 1);
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
@@ -63,7 +64,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     //Reverse Power
                     case 4:
-                        _dvr.PROT_EN_CS_RP = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_CS_RP = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_CS_RP = Math.Round(dlbuf, 1);
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
@@ -74,7 +75,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     //Voltage imbalance
                     case 5:
-                        _dvr.PROT_EN_CS_VIMB = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_CS_VIMB = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_CS_VIMB = Math.Round(dlbuf, 1);
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
@@ -85,161 +86,161 @@ namespace DVR_Portal_2_0.ViewModels
 
                     //Loss of field
                     case 6:
-                        _dvr.PROT_EN_NCS_PAR_START = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_PAR_START = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         break;
 
                     //Protective Hard Shutdown
                     case 7:
-                        _dvr.PROT_EN_NCS_PAR_SHUT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_PAR_SHUT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         break;
 
                     //Battery Circuit
                     case 8:
-                        _dvr.PROT_EN_NCA_BAT_LOW = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCA_BAT_LOW = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCA_BAT_LOW = Math.Round(dlbuf, 2);
                         break;
 
                     //Collector Diode Monitor
                     case 9:
-                        _dvr.PROT_EN_NCA_ST09 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCA_ST09 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                              _dvr.PROT_LEVEL_NCA_ST09 = Math.Round(dlbuf, 1);
                         break;
 
                     //Auxiliary Current Loss
                     case 10:
-                        _dvr.PROT_EN_NCA_AUX_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCA_AUX_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                          if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCA_AUX_LOS = Math.Round(dlbuf, 3);
                         break;
 
                     //FCT1 Loss Timer
                     case 11:
-                        _dvr.PROT_EN_NCS_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_TIMER_LOS = Math.Round(dlbuf, 0);
                         break;
 
                     //FCT1 Loss Shutdown
                     case 12:
-                        _dvr.PROT_EN_NCS_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_LOS_AVR1 = Math.Round(dlbuf, 1);
                         break;
 
                     //FCT3 Loss Shutdown
                     case 13:
-                        _dvr.PROT_EN_NCS_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_LOS = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_LOS_AVR3 = Math.Round(dlbuf, 1);
                         break;
 
                     //Logic Fault
                     case 14:
-                        _dvr.PROT_EN_NCS_IFOC = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_IFOC = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         break;
 
                     //UFLS
                     case 15:
-                        _dvr.PROT_EN_CA_LOCAN = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_CA_LOCAN = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Timer"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_TIMER_CA_LOCAN = Math.Round(dlbuf, 1);
                         break;
 
                     //Thermal Amb 
                     case 16:
-                        _dvr.PROT_EN_NCS_OT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_OT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_DVR_OTA = Convert.ToUInt16(dlbuf);
                         break;
 
                     //Thermal Sink 
                     case 17:
-                        _dvr.PROT_EN_NCS_OT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_OT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_DVR_OTS= Convert.ToUInt16(dlbuf);
                         break;
 
                     //IGBT Heatsink
                     case 18:
-                        _dvr.PROT_EN_NCS_ST01 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST01 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST01_LO = Math.Round(dlbuf, 2);
                         break;
 
                     //IGBT Heatsink
                     case 19:
-                        _dvr.PROT_EN_NCS_ST01 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST01 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST01_HI = Math.Round(dlbuf, 2);
                         break;
 
                     //Column
                     case 20:
-                        _dvr.PROT_EN_NCS_ST02 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST02 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST02_LO = Math.Round(dlbuf, 2);
                         break;
 
                     //Column
                     case 21:
-                        _dvr.PROT_EN_NCS_ST02 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST02 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST02_HI = Math.Round(dlbuf, 2);
                         break;
 
                     //Backboard
                     case 22:
-                        _dvr.PROT_EN_NCS_ST03 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST03 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST03_LO = Math.Round(dlbuf, 2);
                         break;
 
                     //Backboard
                     case 23:
-                        _dvr.PROT_EN_NCS_ST03 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST03 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST03_HI = Math.Round(dlbuf, 2);
                         break;
 
                     //Backplate
                     case 24:
-                        _dvr.PROT_EN_NCS_ST04 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST04 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         break;
 
                     //Power Component
                     case 25:
-                        _dvr.PROT_EN_NCS_ST05 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST05 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         break;
 
                     //Rectifier Wedge
                     case 26:
-                        _dvr.PROT_EN_NCS_ST06 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST06 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST06 = Math.Round(dlbuf, 3);
                         break;
 
                     //DVR OTW
                     case 27:
-                        _dvr.PROT_EN_NCS_ST07 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCS_ST07 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCS_ST07 = Convert.ToUInt16(dlbuf);
                         break;
 
                     //Miscellaneous:SW Disable
                     case 28:
-                        _dvr.PROT_EN_NCA_SWD = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCA_SWD = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         break;
 
                     //Miscellaneous:HW Disable | ST08
                     case 29:
-                        _dvr.PROT_EN_NCA_HWD = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCA_HWD = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
                         break;
                     
                     //Miscellaneous:ST08
                     case 30:
-                        _dvr.PROT_EN_NCA_ST08 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.Enable : DVR.EnableStatus.Disable;
+                        _dvr.PROT_EN_NCA_ST08 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
 
                         if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
                             _dvr.PROT_LEVEL_NCA_ST08 = Math.Round(dlbuf, 3);

@@ -14,6 +14,7 @@ using DVR_Portal_2_0.UserControls;
 
 namespace DVR_Portal_2_0.ViewModels
 {
+    using Utilities = DVR_Portal_2_0.Utilities.Utilities;
     public partial class MainWindowViewModel : ViewModelBase
     {
         #region Fields

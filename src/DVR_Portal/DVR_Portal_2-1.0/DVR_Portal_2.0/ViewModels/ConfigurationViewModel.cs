@@ -1,6 +1,6 @@
 #region namespaces
 
-using DVR_Portal_2_0.Models.DVR;
+using static DVR_Portal_2_0.Models.DVR;
 using DVR_Portal_2_0.Other;
 using DVR_Portal_2_0.Utilities;
 using GalaSoft.MvvmLight.Command;

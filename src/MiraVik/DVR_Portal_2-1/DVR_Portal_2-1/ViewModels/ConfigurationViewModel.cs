@@ -91,18 +91,18 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch (_dvr.CFG_REG_MODE)
                 {
-                    case DVR.RegulationMode.VOLT:
+                    case DVR.RegulationMode.AVR3:
                     case DVR.RegulationMode.AVR1:
                         return "V";
                     case DVR.RegulationMode.FCR:
                         return "A";
                     case DVR.RegulationMode.VAR:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return "%";
                         else
                             return "V";
                     case DVR.RegulationMode.PF:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return "pu";
                         else
                             return "V";
@@ -441,16 +441,15 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch (_dvr.CFG_REG_MODE)
                 {
-                    case DVR.RegulationMode.VOLT:
+                    case DVR.RegulationMode.AVR3:
                     case DVR.RegulationMode.AVR1:
-                    case DVR.RegulationMode.AVR2:
                         return _dvr.REG_CNTRL_IN.ToString("F1");
                     case DVR.RegulationMode.FCR:
                         return _dvr.REG_CNTRL_IN.ToString("F3");
                     case DVR.RegulationMode.VAR:
                         return _dvr.REG_CNTRL_IN.ToString("F1");
                     case DVR.RegulationMode.PF:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return _dvr.REG_CNTRL_IN.ToString("F3");
                         else
                             return _dvr.REG_CNTRL_IN.ToString("F1");
@@ -469,16 +468,15 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch (_dvr.CFG_REG_MODE)
                 {
-                    case DVR.RegulationMode.VOLT:
+                    case DVR.RegulationMode.AVR3:
                     case DVR.RegulationMode.AVR1:
-                    case DVR.RegulationMode.AVR2:
                         return _dvr.REG_AUX_BIAS.ToString("F1");
                     case DVR.RegulationMode.FCR:
                         return _dvr.REG_AUX_BIAS.ToString("F3");
                     case DVR.RegulationMode.VAR:
                         return _dvr.REG_AUX_BIAS.ToString("F1");
                     case DVR.RegulationMode.PF:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return _dvr.REG_AUX_BIAS.ToString("F3");
                         else
                             return _dvr.REG_AUX_BIAS.ToString("F1");
@@ -497,16 +495,15 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch (_dvr.CFG_REG_MODE)
                 {
-                    case DVR.RegulationMode.VOLT:
+                    case DVR.RegulationMode.AVR3:
                     case DVR.RegulationMode.AVR1:
-                    case DVR.RegulationMode.AVR2:
                         return _dvr.REG_CONT_BIAS.ToString("F1");
                     case DVR.RegulationMode.FCR:
                         return _dvr.REG_CONT_BIAS.ToString("F3");
                     case DVR.RegulationMode.VAR:
                         return _dvr.REG_CONT_BIAS.ToString("F1");
                     case DVR.RegulationMode.PF:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return _dvr.REG_CONT_BIAS.ToString("F3");
                         else
                             return _dvr.REG_CONT_BIAS.ToString("F1");
@@ -525,16 +522,15 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch (_dvr.CFG_REG_MODE)
                 {
-                    case DVR.RegulationMode.VOLT:
+                    case DVR.RegulationMode.AVR3:
                     case DVR.RegulationMode.AVR1:
-                    case DVR.RegulationMode.AVR2:
                         return _dvr.REG_STEP_BIAS.ToString("F1");
                     case DVR.RegulationMode.FCR:
                         return _dvr.REG_STEP_BIAS.ToString("F3");
                     case DVR.RegulationMode.VAR:
                         return _dvr.REG_STEP_BIAS.ToString("F1");
                     case DVR.RegulationMode.PF:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return _dvr.REG_STEP_BIAS.ToString("F3");
                         else
                             return _dvr.REG_STEP_BIAS.ToString("F1");
@@ -553,16 +549,15 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch (_dvr.CFG_REG_MODE)
                 {
-                    case DVR.RegulationMode.VOLT:
+                    case DVR.RegulationMode.AVR3:
                     case DVR.RegulationMode.AVR1:
-                    case DVR.RegulationMode.AVR2:
                         return _dvr.REG_DROOP_BIAS.ToString("F1");
                     case DVR.RegulationMode.FCR:
                         return _dvr.REG_DROOP_BIAS.ToString("F3");
                     case DVR.RegulationMode.VAR:
                         return _dvr.REG_DROOP_BIAS.ToString("F1");
                     case DVR.RegulationMode.PF:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return _dvr.REG_DROOP_BIAS.ToString("F3");
                         else
                             return _dvr.REG_DROOP_BIAS.ToString("F1");
@@ -581,16 +576,15 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch (_dvr.CFG_REG_MODE)
                 {
-                    case DVR.RegulationMode.VOLT:
+                    case DVR.RegulationMode.AVR3:
                     case DVR.RegulationMode.AVR1:
-                    case DVR.RegulationMode.AVR2:
                         return _dvr.REG_CAN_BIAS.ToString("F1");
                     case DVR.RegulationMode.FCR:
                         return _dvr.REG_CAN_BIAS.ToString("F3");
                     case DVR.RegulationMode.VAR:
                         return _dvr.REG_CAN_BIAS.ToString("F1");
                     case DVR.RegulationMode.PF:
-                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.HIGH)
+                        if (_dvr.IND_DIGITAL_IN_11 == DVR.DigitalInputStatus.INACTIVE)
                             return _dvr.REG_CAN_BIAS.ToString("F3");
                         else
                             return _dvr.REG_CAN_BIAS.ToString("F1");
