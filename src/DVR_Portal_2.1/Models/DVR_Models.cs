@@ -786,6 +786,7 @@ namespace DVR_Portal_2_0.Models
     {
         public DVR2400()
         {
+            regulatorType = RegulatorType.DVR2400;
         }
     }
 }
