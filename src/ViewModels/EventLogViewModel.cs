@@ -15,8 +15,8 @@ namespace DVR_Portal_2_0.ViewModels
     {
         /// <summary>
         /// The events the DVR logs: one per protection indicator of its status block (group 0x31XX, the DVR's Alarms).
-        /// The event record holds only the code (EVENT_INDEX, stored as "Event Code"); the code of an indicator is its
-        /// 2-bit field's place in the status block, eight fields to a register from register 0x3101 bit 15:
+        /// The event record holds only the code (EVENT_INDEX, stored as "Event Code") and nothing states the DVR's
+        /// numbering, so the code of an indicator is taken as its 2-bit field's place in the status block, eight fields to a register from register 0x3101 bit 15:
         /// code = 8 * (register - 1) + (15 - bit) / 2 + 1, so PROT_IND_CS_OV (0x3101 bit 15) is 1 and
         /// PROT_IND_NCA_SCKT8 (0x3109 bit 1) is 72; the unused fields leave gaps. Category "Protection", type the
         /// indicator's class (CS, NCS, CA, NCA), description the portal's label for the protection.
