@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DVR_Portal_2_0.Views
+{
+    public partial class App : Application
+    {
+    }
+}
