@@ -169,9 +169,9 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 switch ((ushort)_dvr.USER_ACCESS_LEVEL)
                 {
-                    case (ushort)USER_ACCESS_LEVEL.CUSTOMER:
+                    case (ushort)DVR.AccessLevel.CUSTOMER:
                         return LoginType.Customer;
-                    case (ushort)USER_ACCESS_LEVEL.SERVICE:
+                    case (ushort)DVR.AccessLevel.SUPERUSER:
                         return LoginType.SuperUser;
                     default:
                         return LoginType.Customer;
