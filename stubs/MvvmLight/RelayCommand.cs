@@ -22,9 +22,11 @@ namespace GalaSoft.MvvmLight.Command
             remove { _command.CanExecuteChanged -= value; }
         }
 
+        // Like MvvmLight's command made without a canExecute (DVR Portal gives none): always executable, so a
+        // CommandParameter that is not yet a valid number (a text box being edited) is not converted here.
         public bool CanExecute(object parameter)
         {
-            return _command.CanExecute(Convert(parameter));
+            return true;
         }
 
         public void Execute(object parameter)
