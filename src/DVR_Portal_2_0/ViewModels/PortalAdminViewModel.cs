@@ -107,7 +107,7 @@ namespace DVR_Portal_2_0.ViewModels
         {
             get
             {
-                if (_dvr.USER_ACCESS_LEVEL == DVR_Lib_UniSpeed.Enums.Level.NONE)
+                if (_dvr.USER_ACCESS_LEVEL == Models.DVR.AccessLevel.CUSTOMER)
                     return "Login";
                 else
                     return "Logout";
@@ -234,7 +234,7 @@ namespace DVR_Portal_2_0.ViewModels
         /// </summary>
         private void ButtonLoginClicked()
         {
-            if (_dvr.USER_ACCESS_LEVEL == DVR_Lib_UniSpeed.Enums.Level.NONE)
+            if (_dvr.USER_ACCESS_LEVEL == Models.DVR.AccessLevel.CUSTOMER)
             {
                 if (_loginFactory != null)
                     _loginFactory.ShowWindow(_parentWindow, LoginViewModel);
