@@ -25,8 +25,8 @@ namespace DVR_Portal_2_0.ViewModels
 
         public List<string> DigitalIOPolaritiesDroop { get; } = new List<string>
         {
-            "Active Low",
             "Active High",
+            "Active Low",
         };
 
         public List<string> DigitalIOContactAdjustMode { get; } = new List<string>
