@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
+using DVR_Portal_2_0.Models;
 using NLog;
 
 namespace DVR_Portal_2_0.Utilities
@@ -63,7 +64,8 @@ namespace DVR_Portal_2_0.Utilities
         /// <summary>
         /// Tells the DVR type and hardware version from the serial number (ID_DVR_ID_SN): its first two digits are
         /// the model, 24 (DVR2400) or 25 (DVR2500), the next two the hardware version, 11 or 12 (else version 0).
-        /// A serial number of any other model is refused.
+        /// A serial number of any other model is refused. A technician's override of the DVR type (settings) decides the type
+        /// of a known one.
         /// </summary>
         public static bool GetIdentityInfo(string serialNumber, out RegulatorType regulatorType, out HardwareVersion hardwareVersion)
         {
@@ -76,6 +78,8 @@ namespace DVR_Portal_2_0.Utilities
                 return false;
             }
             regulatorType = (RegulatorType)model;
+            if (SettingsManager.Instance.SettingOverrideDVRType)
+                regulatorType = SettingsManager.Instance.SettingOverrideDeviceType == "2400" ? RegulatorType.DVR2400 : RegulatorType.DVR2500;
             var revision = sn.Length >= 4 ? sn.Substring(2, 2) : string.Empty;
             hardwareVersion = revision == "11" ? HardwareVersion.ELEVEN : revision == "12" ? HardwareVersion.TWELVE : HardwareVersion.ZERO;
             return true;

@@ -218,7 +218,6 @@ namespace DVR_Portal_2_0.ViewModels
         private void SetupCommunications()
         {
             new CommPortSetupWindowFactory().ShowWindow(_topWindow, new CommPortSetupViewModel(_controlData.CurrentComm));
-            Name = "DVR Portal";
         }
 
         private void WriteExcitation(ExcitationStatus excitationStatus, bool restartReading)

@@ -20,6 +20,27 @@ namespace DVR_Portal_2_0.Tests
         }
 
         [Fact]
+        public void ATechniciansOverrideDecidesTheTypeOfAKnownSerialNumber()
+        {
+            var settings = SettingsManager.Instance;
+            var (overrideType, deviceType) = (settings.SettingOverrideDVRType, settings.SettingOverrideDeviceType);
+            try
+            {
+                settings.SettingOverrideDVRType = true;
+                settings.SettingOverrideDeviceType = "2400";
+
+                Assert.True(Utility.GetIdentityInfo("25110001", out var regulatorType));
+                Assert.Equal(RegulatorType.DVR2400, regulatorType);
+                Assert.False(Utility.GetIdentityInfo("20110001", out _));
+            }
+            finally
+            {
+                settings.SettingOverrideDVRType = overrideType;
+                settings.SettingOverrideDeviceType = deviceType;
+            }
+        }
+
+        [Fact]
         public void APasswordEncryptedForTheSettingsDecryptsBack()
         {
             var stored = Utility.Encrypt("secret-1");

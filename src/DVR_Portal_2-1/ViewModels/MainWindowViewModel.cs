@@ -8,7 +8,6 @@ using GalaSoft.MvvmLight.Command;
 using System.Xml.Serialization;
 using DVR_Portal_2_0.Models;
 using DVR_Portal_2_0.Other;
-using DVR_Portal_2_0.Properties;
 using static DVR_Portal_2_0.Models.DVR;
 
 namespace DVR_Portal_2_0.ViewModels

@@ -1,6 +1,4 @@
 using DVR_Portal_2_0.Models;
-using DVR_Portal_2_0.UserControls;
-using DVR_Portal_2_0.Utils;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using System.Windows;
@@ -9,7 +7,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using NLog;
 using Settings = DVR_Portal_2_0.Models.Settings;
-using DVR_Portal_2_0.Events;
 
 namespace DVR_Portal_2_0.ViewModels
 {

@@ -16,7 +16,6 @@ using System.Configuration;
 using System.IO;
 using System.Data;
 
-using StatusMessage;
 using DVR_Portal_2_0.Models;
 using static DVR_Portal_2_0.Models.DVR;
 using DVR_Portal_2_0.Other;
@@ -340,7 +339,7 @@ namespace DVR_Portal_2_0.ViewModels
                 StopDVRReading();
 
                 // Get the group 0x80xx data from the DVR to determine the number of events stored and Event indices
-                var dvr2500 = (DVR2500)_controlData.CurrentDVR;
+                var dvr2500 = _controlData.CurrentDVR;
                 dvr2500.Group0x80XX = _controlData.CurrentProtocol.Read(dvr2500.Group0x80XXStartAddress, dvr2500.Group0x80XXNumberOfRegisters);
                 if ((dvr2500.EVENT_NEWEST == 0) && (dvr2500.EVENT_OLDEST == 1))
                 {
@@ -400,7 +399,7 @@ namespace DVR_Portal_2_0.ViewModels
         private bool ReadEvent(int eventIndex)
         {
             int retryNmbr = 0;   // the number of failed attempts to read the same event before giving up
-            var dvr2500 = (DVR2500)_controlData.CurrentDVR;
+            var dvr2500 = _controlData.CurrentDVR;
 
             while (true)
             {

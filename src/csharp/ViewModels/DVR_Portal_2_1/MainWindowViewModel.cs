@@ -10,7 +10,6 @@ using System.Threading;
 using System.Xml.Linq;
 using DVR_Portal_2_0.Models;
 using DVR_Portal_2_0.Protocols;
-using DVR_Portal_2_0.UserControls;
 
 namespace DVR_Portal_2_0.ViewModels
 {

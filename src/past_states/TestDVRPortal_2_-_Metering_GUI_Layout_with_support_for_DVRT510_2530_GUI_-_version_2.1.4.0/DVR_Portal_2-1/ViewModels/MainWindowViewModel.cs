@@ -1,4 +1,3 @@
-using DVR_Portal_2_0.Converters;
 using DVR_Portal_2_0.Interfaces;
 using DVR_Portal_2_0.Messages;
 using DVR_Portal_2_0.Models;
@@ -54,35 +53,6 @@ namespace DVR_Portal_2_0.ViewModels
         public CommandBarViewModel CommandBar { get; private set; }
         public DigitalInputPinsViewModel DigitalInputPins { get; private set; }
         public StatusWindowViewModel StatusWindow { get; private set; }
-        public Visibility StatusWindowDisplay
-        {
-            get
-            {
-                if (_controlData.ConnectingToDVR || _controlData.ReadAllData || _controlData.NonPeriodicOpInProgress)
-                {
-                    return Visibility.Visible;
-                }
-                else
-                {
-                    return Visibility.Collapsed;
-                }
-            }
-        }
-
-        public int StatusWindowZIndex
-        {
-            get
-            {
-                if (_controlData.ConnectingToDVR || _controlData.ReadAllData || _controlData.NonPeriodicOpInProgress)
-                {
-                    return 2;
-                }
-                else
-                {
-                    return 0;
-                }
-            }
-        }
         public int TabsSelectedIndex { get; set; }
         public override string Name
         {
@@ -218,8 +188,7 @@ namespace DVR_Portal_2_0.ViewModels
                     HardwareVersion hardwareVersion;
                     if (Utilities.Utilities.GetIdentityInfo(data.CurrentDVR.ID_DVR_ID_SN, out _controlData.CurrentDVR.regulatorType, out hardwareVersion))
                     {
-                        _metering.DVRType = _controlData.CurrentDVR.regulatorType;
-                        DigitalInputPins.DVRType = _controlData.CurrentDVR.regulatorType;
+                        SetDVRType(_controlData.CurrentDVR.regulatorType);
                     }
                     else
                     {
