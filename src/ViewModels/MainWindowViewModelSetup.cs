@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using DVR_Portal_2_0.Factories;
 using DVR_Portal_2_0.Interfaces;
 using DVR_Portal_2_0.Messages;
 using DVR_Portal_2_0.Models;
+using DVR_Portal_2_0.Other;
 using DVR_Portal_2_0.Protocols;
 using GalaSoft.MvvmLight.Messaging;
 using static DVR_Portal_2_0.Models.DVR;
@@ -22,6 +24,7 @@ namespace DVR_Portal_2_0.ViewModels
         private const int DVR_REGISTERS_READ_TIMEOUT = 2000;        // ms; also the base year of the DVR clock, whose RTC_YEAR counts from 2000
         private const int DVR_THREAD_IS_BUSY_WAIT_TIME = 50;        // ms
         private const int DVR_LOG_EVENT_READ_MAX_RETRIES = 4;       // also the number of reads between two refreshes of the clock page
+        private const string DEFAULT_DVR_SETTINGS_FILE = "DefaultDVRSettings.xml";     // what a DVR2000 settings file is converted into
 
         #endregion
 
@@ -179,6 +182,9 @@ namespace DVR_Portal_2_0.ViewModels
                     case "LoginState":
                         CommandBar.LoginTypeChanged();
                         break;
+                    case "LoadDataToDevice":
+                        LoadDataToDevice((LoadConfigurationMetadata)message.Value);
+                        break;
                 }
             });
         }
@@ -247,6 +253,50 @@ namespace DVR_Portal_2_0.ViewModels
             else if (WriteDataSync(_controlData.CurrentDVR.Group0x53XXStartAddress, data, DVR_REFRESH_RATE))
             {
                 _controlData.CurrentDVR.CFG_PS_ACTIVE = preset;
+            }
+        }
+
+        /// <summary>
+        /// Loads the presets of the configuration file chosen in the Load dialog into the DVR, or into the in-memory DVR
+        /// while offline; a DVR2000 (1.6.3) settings file is converted first.
+        /// </summary>
+        private void LoadDataToDevice(LoadConfigurationMetadata loadDataToDeviceMetadata)
+        {
+            var presetContainer = new Dictionary<ActivePreset, string>();
+            foreach (ActivePreset preset in Enum.GetValues(typeof(ActivePreset)))
+            {
+                if (loadDataToDeviceMetadata.SelectedPreset == PresetType.ALL || (int)loadDataToDeviceMetadata.SelectedPreset == (int)preset + 1)
+                {
+                    presetContainer[preset] = "Preset" + ((int)preset + 1);
+                }
+            }
+
+            if (loadDataToDeviceMetadata.SourceDataType != DeviceType.DVR2400_2500)
+            {
+                var converted = InputFileConverter.ConvertLegacyData(loadDataToDeviceMetadata.SourceDataType, loadDataToDeviceMetadata.XmlDocument, DEFAULT_DVR_SETTINGS_FILE);
+                if (!converted.IsSuccess)
+                {
+                    MessageBox.Show(_topWindow, converted.ErrorMsg, "File Conversion Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                    return;
+                }
+                loadDataToDeviceMetadata.XmlDocument = converted.XmlData;
+            }
+
+            if (OfflineMode)
+            {
+                SaveDataToInMemoryDVR(presetContainer, loadDataToDeviceMetadata);
+            }
+            else if (_controlData.CurrentProtocol.IsConnected)
+            {
+                if (DVRType == RegulatorType.DVR2500)
+                {
+                    SaveDataTo2500Device(presetContainer, loadDataToDeviceMetadata);
+                }
+                else
+                {
+                    // it waits on the reading thread
+                    Task.Factory.StartNew(() => SaveDataTo2400Device(presetContainer, loadDataToDeviceMetadata));
+                }
             }
         }
 

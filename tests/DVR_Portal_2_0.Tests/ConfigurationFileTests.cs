@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using DVR_Portal_2_0.Models;
@@ -60,6 +61,39 @@ namespace DVR_Portal_2_0.Tests
                 dvr.CFG_PS_ACTIVE = (ActivePreset)preset;
                 Assert.Equal(expected[preset], (dvr.CFG_REG_MODE, dvr.CFG_AVR_SP, dvr.PROT_LABEL_1));
             }
+        }
+
+        // Save writes each setting of DataItem.GetFileDataContainer() under its section, with its unit and the four
+        // presets (a DVR2400's one preset in all four): enumerations by description, frame sizes without the '_'.
+        [Theory]
+        [InlineData(RegulatorType.DVR2500, "allSettingsLimits2500.xml")]
+        [InlineData(RegulatorType.DVR2400, "allSettingsLimits2400.xml")]
+        public void AFileInTheFormatThatSaveWritesLoadsBack(RegulatorType type, string limitsFile)
+        {
+            var values = XDocument.Load(DefaultSettings);
+            var file = new XDocument(new XElement("VRDOCUMENT",
+                new XAttribute("Version", Globals.CURRENT_XML_DOCUMENT_VERSION),
+                new XAttribute("Specification", Globals.CURRENT_PRODUCT_SPEC),
+                new XAttribute("UnitType", Utilities.Utilities.GetRegulatorType(type)),
+                new XElement(Fields.Identification, new XElement(Fields.CustomerTag1, "Tag"), new XElement(Fields.CustomerTag2, string.Empty))));
+            foreach (var item in DataItem.GetFileDataContainer())
+            {
+                var section = file.Root.Element(item.Value.Section);
+                if (section == null)
+                {
+                    file.Root.Add(section = new XElement(item.Value.Section));
+                }
+                var value = values.Root.Element(item.Value.Section).Element(item.Key).Element("Preset1").Value;
+                section.Add(new XElement(item.Key, new XAttribute("Unit", item.Value.Unit),
+                    Enumerable.Range(1, 4).Select(preset => new XElement("Preset" + preset, value))));
+            }
+            Set(file, Fields.GeneratorFrameSize, FrameSize._572.ToString().Replace("_", ""));
+            Set(file, Fields.CurrentSensingPhases, Utilities.Utilities.GetDescriptionFromEnum(NumberOfCurrentTransformers._1));
+            Set(file, Fields.RegulatorVoltageSetPoint, 416.3.ToString(CultureInfo.InvariantCulture));
+            var dvr = type == RegulatorType.DVR2400 ? (DVR)new DVR2400() : new DVR2500();
+
+            Assert.Empty(Load(dvr, file, limitsFile, type == RegulatorType.DVR2400 ? 1 : 4));
+            Assert.Equal((FrameSize._572, NumberOfCurrentTransformers._1, 416.3, "Tag"), (dvr.CFG_FSIZE, dvr.CFG_NUM_CT, dvr.CFG_AVR_SP, dvr.ID_CUSTOMER_TAG1));
         }
 
         [Fact]

@@ -80,7 +80,7 @@ namespace DVR_Portal_2_0.ViewModels
 			cfgItemsDictionary[Fields.GeneratorBatteryVoltageEnabled].Value = Utilities.GetDescriptionFromEnum(_controlData.CurrentDVR.PROT_EN_NCA_BAT_LOW);
 			cfgItemsDictionary[Fields.GeneratorBatteryVoltage].Value = _controlData.CurrentDVR.PROT_LEVEL_NCA_BAT_LOW.ToString(CultureInfo.InvariantCulture);
 			cfgItemsDictionary[Fields.RTCBatteryVoltageEnabled].Value = Utilities.GetDescriptionFromEnum(_controlData.CurrentDVR.PROT_EN_NCA_ST09);
-			cfgItemsDictionary[Fields.LossOfAuxInputControlEnabled].Value = Utilities.GetDescriptionFromEnum((_controlData.CurrentDVR as DVR2500).PROT_EN_NCA_AUX_LOS);
+			cfgItemsDictionary[Fields.LossOfAuxInputControlEnabled].Value = Utilities.GetDescriptionFromEnum(_controlData.CurrentDVR.PROT_EN_NCA_AUX_LOS);
 			cfgItemsDictionary[Fields.LossOfAuxInputControl].Value = _controlData.CurrentDVR.PROT_LEVEL_NCA_AUX_LOS.ToString("0.000", CultureInfo.InvariantCulture);
 			cfgItemsDictionary[Fields.GeneratorLossAVR1Enabled].Value = Utilities.GetDescriptionFromEnum(_controlData.CurrentDVR.PROT_EN_NCS_LOS);
 			cfgItemsDictionary[Fields.GeneratorLossAVR1].Value = _controlData.CurrentDVR.PROT_LEVEL_NCS_LOS_AVR1.ToString(CultureInfo.InvariantCulture);
