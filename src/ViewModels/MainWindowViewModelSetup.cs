@@ -53,7 +53,7 @@ namespace DVR_Portal_2_0.ViewModels
             _controlData.SynchSema = new AutoResetEvent(false);
             _controlData.CurrentComm = new CommViewModel(new SerialComm());
             _controlData.CurrentProtocol = new ProtocolViewModel(new ModbusRTU(_controlData.CurrentComm));
-            _controlData.CurrentDVR = Storage.SettingWorkOffline && Storage.SettingOfflineDeviceType == "2400" ? (DVR)new DVR2400() : new DVR2500();
+            _controlData.CurrentDVR = Storage.SettingWorkOffline && OfflineDVRType == RegulatorType.DVR2400 ? (DVR)new DVR2400() : new DVR2500();
             _controlData.ActiveTab = "metering";
             _controlData.ActiveConfigurationTab = "operating modes";
             _controlData.EventLogsTab = "event logs";
@@ -94,6 +94,9 @@ namespace DVR_Portal_2_0.ViewModels
         #region Properties
 
         private bool OfflineMode => _controlData.CurrentDVR.IsOffline;
+
+        // the DVR type chosen for offline work in the Setup dialog
+        private static RegulatorType OfflineDVRType => Storage.SettingOfflineDeviceType == "2400" ? RegulatorType.DVR2400 : RegulatorType.DVR2500;
 
         #endregion
 
@@ -168,7 +171,7 @@ namespace DVR_Portal_2_0.ViewModels
                     case "WorkOffline":
                         if ((bool)message.Value)
                         {
-                            SetDVRType(Storage.SettingOfflineDeviceType == "2400" ? RegulatorType.DVR2400 : RegulatorType.DVR2500);
+                            SetDVRType(OfflineDVRType);
                         }
                         break;
                     case "Login":
