@@ -53,7 +53,7 @@ namespace DVR_Portal_2_0.ViewModels
             _controlData.SynchSema = new AutoResetEvent(false);
             _controlData.CurrentComm = new CommViewModel(new SerialComm());
             _controlData.CurrentProtocol = new ProtocolViewModel(new ModbusRTU(_controlData.CurrentComm));
-            _controlData.CurrentDVR = Storage.SettingWorkOffline && OfflineDVRType == RegulatorType.DVR2400 ? (DVR)new DVR2400() : new DVR2500();
+            _controlData.CurrentDVR = new DVR2500();
             _controlData.ActiveTab = "metering";
             _controlData.ActiveConfigurationTab = "operating modes";
             _controlData.EventLogsTab = "event logs";
@@ -80,13 +80,6 @@ namespace DVR_Portal_2_0.ViewModels
             SetupSubscriptions();
 
             Name = "DVR Portal";
-
-            // offline mode, as it was left
-            if (Storage.SettingWorkOffline)
-            {
-                _controlData.CurrentDVR.IsOffline = true;
-                Messenger.Default.Send(new PropertyChangedMessage { Name = "WorkOffline", Value = true });
-            }
         }
 
         #endregion

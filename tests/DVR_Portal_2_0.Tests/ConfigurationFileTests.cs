@@ -90,7 +90,7 @@ namespace DVR_Portal_2_0.Tests
             Set(file, Fields.GeneratorFrameSize, FrameSize._572.ToString().Replace("_", ""));
             Set(file, Fields.CurrentSensingPhases, Utilities.Utilities.GetDescriptionFromEnum(NumberOfCurrentTransformers._1));
             Set(file, Fields.RegulatorVoltageSetPoint, 416.3.ToString(CultureInfo.InvariantCulture));
-            var dvr = type == RegulatorType.DVR2400 ? (DVR)new DVR2400() : new DVR2500();
+            var dvr = new DVR2500 { regulatorType = type };
 
             Assert.Empty(Load(dvr, file, limitsFile, type == RegulatorType.DVR2400 ? 1 : 4));
             Assert.Equal((FrameSize._572, NumberOfCurrentTransformers._1, 416.3, "Tag"), (dvr.CFG_FSIZE, dvr.CFG_NUM_CT, dvr.CFG_AVR_SP, dvr.ID_CUSTOMER_TAG1));
@@ -104,7 +104,7 @@ namespace DVR_Portal_2_0.Tests
             file.Descendants(Fields.ExcitationPowerSource).Remove();
             Set(file, Fields.CurrentSensingPhases, "Three Phase");
             Set(file, Fields.OVLevel, "15");
-            var dvr = new DVR2400 { regulatorType = RegulatorType.DVR2400 };
+            var dvr = new DVR2500 { regulatorType = RegulatorType.DVR2400 };
 
             var messages = Load(dvr, file, "allSettingsLimits2400.xml");
 

@@ -69,35 +69,9 @@ namespace DVR_Portal_2_0.Tests
         }
 
         [Fact]
-        public void TheDvr2400HasOnePresetAndNoneOfTheDvr2500OnlyValues()
+        public void AnEventRecordReadFromTheDvrBuildsADVREvent()
         {
-            var dvr = new DVR2400();
-            dvr.CFG_PS_ACTIVE = ActivePreset.PRESET3;
-            dvr.PROT_EN_NCA_BAT_LOW = EnableStatus.ENABLED;
-            dvr.PROT_LEVEL_NCA_BAT_LOW = 11.5;
-            dvr.Group0x10XX = Registers(dvr.Group0x10XXNumberOfRegisters, (8, 250), (9, 260));
-            dvr.Group0x31XX = Registers(dvr.Group0x31XXNumberOfRegisters, (0, 0), (7, 0xFFFF));
-
-            Assert.Equal(ActivePreset.PRESET1, dvr.CFG_PS_ACTIVE);
-            Assert.Equal(EnableStatus.DISABLED, dvr.PROT_EN_NCA_BAT_LOW);
-            Assert.Equal(0, dvr.PROT_LEVEL_NCA_BAT_LOW);
-            Assert.Equal(0, dvr.GEN_IA);
-            Assert.Equal(260, dvr.GEN_IB);
-            Assert.Equal(DigitalInputStatus.INACTIVE, dvr.IND_DIGITAL_IN_07);
-            Assert.Equal(GeneratorStatus.DISABLED, dvr.PROT_IND_NCA_BAT_LOW);
-
-            var dvr2500 = new DVR2500 { Group0x10XX = dvr.Group0x10XX, Group0x31XX = dvr.Group0x31XX };
-            Assert.Equal(250, dvr2500.GEN_IA);
-            Assert.Equal(DigitalInputStatus.ACTIVE, dvr2500.IND_DIGITAL_IN_07);
-            Assert.Equal(GeneratorStatus.OK, dvr2500.PROT_IND_NCA_BAT_LOW);
-        }
-
-        [Theory]
-        [InlineData(RegulatorType.DVR2400)]
-        [InlineData(RegulatorType.DVR2500)]
-        public void AnEventRecordReadFromEitherDvrBuildsADVREvent(RegulatorType type)
-        {
-            DVR dvr = type == RegulatorType.DVR2400 ? (DVR)new DVR2400() : new DVR2500();
+            var dvr = new DVR2500();
             dvr.Group0x80XX = Registers(dvr.Group0x80XXNumberOfRegisters, (3, 107), (4, 7), (5, 19), (6, 3), (7, 28), (8, 14), (9, 5), (10, 9), (11, 4801));
 
             var ev = new DVREvent();

@@ -100,9 +100,12 @@ namespace DVR_Portal_2_0.ViewModels
 
         private void ButtonSetPointsRefreshCommandClicked(object sender, EventArgs e)
         {
-            StopDVRReading();
-            _controlData.ReadAllData = true;
-            ResumeDVRReading();
+            if (_controlData.CurrentProtocol.IsConnected)
+            {
+                StopDVRReading();
+                _controlData.ReadAllData = true;
+                ResumeDVRReading();
+            }
         }
 
         private void ButtonAuxControlApplyCommandClicked(object sender, StatusEventArgs e)
@@ -221,9 +224,12 @@ namespace DVR_Portal_2_0.ViewModels
 
         private void ButtonProtectionsRefreshCommandClicked(object sender, EventArgs e)
         {
-            StopDVRReading();
-            _controlData.ReadAllData = true;
-            ResumeDVRReading();
+            if (_controlData.CurrentProtocol.IsConnected)
+            {
+                StopDVRReading();
+                _controlData.ReadAllData = true;
+                ResumeDVRReading();
+            }
         }
 
         private void ButtonLimitsApplyCommandClicked(object sender, EventArgs e)
@@ -262,9 +268,12 @@ namespace DVR_Portal_2_0.ViewModels
 
         private void ButtonLimitsRefreshCommandClicked(object sender, EventArgs e)
         {
-            StopDVRReading();
-            _controlData.ReadAllData = true;
-            ResumeDVRReading();
+            if (_controlData.CurrentProtocol.IsConnected)
+            {
+                StopDVRReading();
+                _controlData.ReadAllData = true;
+                ResumeDVRReading();
+            }
         }
 
         private void ButtonProtectionSettingsThermalSettingsApplyCommandClicked(object sender, EventArgs e)

@@ -606,9 +606,12 @@ namespace DVR_Portal_2_0.ViewModels
 
         private void ButtonOperatingModesRefreshClicked(object sender, EventArgs e)
         {
-            StopDVRReading();
-            _controlData.ReadAllData = true;
-            ResumeDVRReading();
+            if (_controlData.CurrentProtocol.IsConnected)
+            {
+                StopDVRReading();
+                _controlData.ReadAllData = true;
+                ResumeDVRReading();
+            }
         }
 
         #region Automatic Voltage Controller
