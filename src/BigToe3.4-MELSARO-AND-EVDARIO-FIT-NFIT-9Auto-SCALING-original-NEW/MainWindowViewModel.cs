@@ -345,9 +345,10 @@ namespace DVR_Portal_2_0.ViewModels
         /// <param name="controlData">Thread control data.</param>
         private void ReadPreset(ThreadControlData controlData)
         {
-            controlData.CurrentDVR.Group0x53XX = controlData.CurrentProtocol.Read(
+            byte[,] preset = controlData.CurrentProtocol.Read(
                 controlData.CurrentDVR.Group0x53XXStartAddress,
                 1);
+            controlData.CurrentDVR.CFG_PS_ACTIVE = (ActivePreset)((preset[0, 0] << 8) + preset[0, 1]);
         }
 
         /// <summary>

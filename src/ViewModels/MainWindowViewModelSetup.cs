@@ -165,6 +165,7 @@ namespace DVR_Portal_2_0.ViewModels
                         if ((bool)message.Value)
                         {
                             SetDVRType(OfflineDVRType);
+                            SetUpConfigurationScreenBinding();
                         }
                         break;
                     case "Login":

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DVR_Portal_2_0.Models;
 using DVR_Portal_2_0.ViewModels;
 using Xunit;
@@ -43,6 +44,30 @@ namespace DVR_Portal_2_0.Tests
 
             metering.VoltageSetPointUndoCommand.Execute(null);
             Assert.Equal(480, dvr.CFG_AVR_SP, 3);
+        }
+
+        [Fact]
+        public void ACycleOfReadsLeavesTheEntryBoxesAloneAndAFullReadRefreshesThem()
+        {
+            var metering = new MeteringViewModel(new DVR2500());
+            var announced = new List<string>();
+            metering.PropertyChanged += (s, e) => announced.Add(e.PropertyName);
+            var entryBoxes = new[] { nameof(metering.CFG_AVR_SP), nameof(metering.REG_STEP_BIAS), nameof(metering.CFG_SIM_PF_SP) };
+
+            // the hooks that MeteringChanged() calls every cycle
+            metering.Group0x10XXChanged();
+            metering.Group0x11XXChanged();
+            metering.Group0x20XXChanged(false);
+            metering.Group0x30XXChanged();
+            metering.Group0x31XXChanged();
+            metering.Group0x40XXChanged();
+            Assert.Contains(nameof(metering.GEN_VAVG), announced);
+            Assert.Contains(nameof(metering.M_RTD_T1), announced);
+            Assert.DoesNotContain(announced, name => string.IsNullOrEmpty(name) || entryBoxes.Contains(name));
+
+            announced.Clear();
+            metering.UpdateUI();
+            Assert.All(entryBoxes, name => Assert.Contains(name, announced));
         }
 
         [Fact]

@@ -2,6 +2,9 @@ using DVR_Portal_2_0.Models;
 using Xunit;
 using Utility = DVR_Portal_2_0.Utilities.Utilities;
 
+// The tests share the user's settings file, which every stored setting rewrites: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DVR_Portal_2_0.Tests
 {
     public class UtilitiesTests

@@ -303,7 +303,7 @@ namespace DVR_Portal_2_0.ViewModels
                         Utilities.Logger.Warn("A DVR2400 cannot have 3 transformers. Set CFG_NUM_CT to 0.");
                         _dvr.CFG_NUM_CT = DVR.NumberOfCurrentTransformers._0;
                     }
-                    if (_dvr.CFG_EX_SOURCE == DVR.InputPowerSource.SHUNT || _dvr.CFG_EX_SOURCE == DVR.InputPowerSource.DC)
+                    if (message.Name == "WorkOffline" && DVRType == RegulatorType.DVR2400 && (_dvr.CFG_EX_SOURCE == DVR.InputPowerSource.SHUNT || _dvr.CFG_EX_SOURCE == DVR.InputPowerSource.DC))
                     {
                         Utilities.Logger.Warn("DVR2400 input source cannot be set to Shunt or External. Set CFG_EX_SOURCE to PM Generator.");
                         _dvr.CFG_EX_SOURCE = DVR.InputPowerSource.PMG;

@@ -440,6 +440,7 @@ namespace DVR_Portal_2_0.ViewModels
             else
             {
                 _controlData.CurrentDVR.CFG_PS_ACTIVE = (DVR.ActivePreset)e.IntValue;
+                SetUpConfigurationScreenBinding();
                 ActivateMeteringTab();
             }
         }

@@ -1765,6 +1765,44 @@ namespace DVR_Portal_2_0.ViewModels
             Group0x63XXChanged();
         }
 
+        public override void Group0x10XXChanged()
+        {
+            ReadingsChanged(false);
+        }
+
+        public override void Group0x11XXChanged()
+        {
+            ReadingsChanged(false);
+        }
+
+        public override void Group0x20XXChanged(bool refreshAll)
+        {
+            ReadingsChanged(refreshAll);
+        }
+
+        public override void Group0x30XXChanged()
+        {
+            ReadingsChanged(false);
+        }
+
+        public override void Group0x40XXChanged()
+        {
+            ReadingsChanged(false);
+        }
+
+        // Every value read each cycle; not the entry boxes, whose text the user may be typing: the set point and
+        // simulated PF are refreshed by the 0x63 hook, the step change only when everything was read.
+        private void ReadingsChanged(bool refreshAll)
+        {
+            foreach (var property in typeof(MeteringViewModel).GetProperties())
+            {
+                if (property.Name != nameof(CFG_AVR_SP) && property.Name != nameof(CFG_SIM_PF_SP) && (refreshAll || property.Name != nameof(REG_STEP_BIAS)))
+                {
+                    OnPropertyChanged(property.Name);
+                }
+            }
+        }
+
         public override void Group0x31XXChanged()
         {
             OnPropertyChanged(nameof(indicatorFieldOverExcitation));
