@@ -83,6 +83,15 @@ namespace DVR_Portal_2_0.ViewModels
             _eventsLog.Rows.Add(AllEvents.Count, EventIdentifiers.FirstOrDefault(e => e.EventCode == code)?.EventCodeDescription);
         }
 
+        /// <summary>
+        /// Empties the list before a read of the DVR's log, which is then numbered from 1 again.
+        /// </summary>
+        public void ClearEvents()
+        {
+            _eventsLog.Rows.Clear();
+            AllEvents.Clear();
+        }
+
         private static List<EventIdentifier> CreateEventIdentifiers()
         {
             var identifiers = new List<EventIdentifier>

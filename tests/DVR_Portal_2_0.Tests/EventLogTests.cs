@@ -11,7 +11,7 @@ namespace DVR_Portal_2_0.Tests
     public class EventLogTests
     {
         // AddEvent numbers the rows in reading order and describes each code (EVENT_INDEX, a ushort) from the
-        // table, which holds one code for each of the DVR's alarms.
+        // table, which holds one code for each of the DVR's alarms; ClearEvents starts a new read.
         [Fact]
         public void AddEventMakesNumberedRowsWithTheCodesDescription()
         {
@@ -30,6 +30,14 @@ namespace DVR_Portal_2_0.Tests
             Assert.Equal(new object[] { 68, Protections.RTD_SHORT_CIRCUIT_LABEL + " 3" }, rows[67].ItemArray);
             Assert.Equal(DBNull.Value, rows[7]["EventCode"]);   // an unused field of the status block
             Assert.Equal(dvr.Alarms.Count, rows.Cast<DataRow>().Select(row => row["EventCode"]).Where(d => d != DBNull.Value).Distinct().Count());
+
+            // the next read of the DVR's log lists it once, numbered from 1 again
+            eventLog.ClearEvents();
+            var again = new DVREvent();
+            again.Items["Event Code"].Value = (ushort)1;
+            eventLog.AddEvent(again);
+            Assert.Equal(new object[] { 1, Protections.GENERATOR_OVER_VOLTAGE_LABEL }, Assert.Single(rows.Cast<DataRow>()).ItemArray);
+            Assert.Same(again, Assert.Single(eventLog.AllEvents));
         }
     }
 }

@@ -347,6 +347,7 @@ namespace DVR_Portal_2_0.ViewModels
                     MessageBox.Show("There are no events logged in the DVR store.", "No Events Logged", MessageBoxButton.OK, MessageBoxImage.Information);
                     return;
                 }
+                Dispatcher.Invoke(new Action(() => _eventLogViewModel.ClearEvents()));
 
                 _controlData.ReadAllData = true;  
 
@@ -679,7 +680,7 @@ namespace DVR_Portal_2_0.ViewModels
             fileDialog.InitialDirectory = Path.Combine(new[] { Path.Combine(Utilities.ProgramDataFolderName, "Data") });
             fileDialog.FileName = "*.xml";
             fileDialog.Title = "Load VR Configuration";
-            fileDialog.Filter = "*.xml | Config Files | All Files | *.*";
+            fileDialog.Filter = "Config Files | *.xml | All Files | *.*";
             fileDialog.FilterIndex = 1;
 
             if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)

@@ -110,7 +110,7 @@ namespace DVR_Portal_2_0.ViewModels
                     {
                         if (_metering.DVRType == RegulatorType.DVR2500)
                         {
-                            MessageBox.Show(String.Format("The calibration data for Preset {0} has been written to the DVR EEPROM.", (_controlData.CurrentDVR.CFG_PS_ACTIVE + 1)), "Calibration Data Written", MessageBoxButton.OK, MessageBoxImage.Information);
+                            MessageBox.Show(String.Format("The calibration data for Preset {0} has been written to the DVR EEPROM.", ((int)_controlData.CurrentDVR.CFG_PS_ACTIVE + 1)), "Calibration Data Written", MessageBoxButton.OK, MessageBoxImage.Information);
                         }
                         else
                         {
