@@ -231,6 +231,7 @@ namespace DVR_Portal_2_0.ViewModels
                 this._controlData.WriteData = true;
 
                 this._controlData.SynchSema.WaitOne();
+                this._controlData.WriteData = false;    // written once: the next cycle must not write it again
                 if (this._controlData.CurrentProtocol.IsConnected == false)
                 {
                     return false;

@@ -65,10 +65,11 @@ namespace DVR_Portal_2_0.Tests
 
         // Save writes each setting of DataItem.GetFileDataContainer() under its section, with its unit and the four
         // presets (a DVR2400's one preset in all four): enumerations by description, frame sizes without the '_'.
+        // A DVR2400 has no loss of aux input control: it holds 0 there. Nothing is defaulted on the way back.
         [Theory]
-        [InlineData(RegulatorType.DVR2500, "allSettingsLimits2500.xml")]
-        [InlineData(RegulatorType.DVR2400, "allSettingsLimits2400.xml")]
-        public void AFileInTheFormatThatSaveWritesLoadsBack(RegulatorType type, string limitsFile)
+        [InlineData(RegulatorType.DVR2500, "allSettingsLimits2500.xml", "0.002")]
+        [InlineData(RegulatorType.DVR2400, "allSettingsLimits2400.xml", "0.000")]
+        public void AFileInTheFormatThatSaveWritesLoadsBack(RegulatorType type, string limitsFile, string lossOfAuxInputControl)
         {
             var values = XDocument.Load(DefaultSettings);
             var file = new XDocument(new XElement("VRDOCUMENT",
@@ -90,6 +91,7 @@ namespace DVR_Portal_2_0.Tests
             Set(file, Fields.GeneratorFrameSize, FrameSize._572.ToString().Replace("_", ""));
             Set(file, Fields.CurrentSensingPhases, Utilities.Utilities.GetDescriptionFromEnum(NumberOfCurrentTransformers._1));
             Set(file, Fields.RegulatorVoltageSetPoint, 416.3.ToString(CultureInfo.InvariantCulture));
+            Set(file, Fields.LossOfAuxInputControl, lossOfAuxInputControl);
             var dvr = new DVR2500 { regulatorType = type };
 
             Assert.Empty(Load(dvr, file, limitsFile, type == RegulatorType.DVR2400 ? 1 : 4));

@@ -163,6 +163,7 @@ namespace DVR_Portal_2_0.ViewModels
                     _controlData.ReadAllDataFromDevice = false;
 
                     _controlData.CurrentDVR.CFG_PS_EDIT_MODE = DVR.PresetEditMode.DISABLED;
+                    buffer = new byte[,] { { _controlData.CurrentDVR.Group0x53XX[1, 0], _controlData.CurrentDVR.Group0x53XX[1, 1] } };
 
                     if (WriteDataSync(0x5301, buffer, 100))
                     {
