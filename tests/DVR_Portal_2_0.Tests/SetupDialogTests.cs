@@ -12,6 +12,7 @@ namespace DVR_Portal_2_0.Tests
         [Fact]
         public void CommPortSetupStoresTheChoiceOnOKAndDropsItOnCancel()
         {
+            SettingsFile.ReadAll();
             var comm = new CommViewModel(new SimulatedDvr(new DVR2500()));
             var setup = new CommPortSetupViewModel(comm);
             var closed = 0;

@@ -1,3 +1,4 @@
+using System.Configuration;
 using DVR_Portal_2_0.Models;
 using Xunit;
 using Utility = DVR_Portal_2_0.Utilities.Utilities;
@@ -7,6 +8,19 @@ using Utility = DVR_Portal_2_0.Utilities.Utilities;
 
 namespace DVR_Portal_2_0.Tests
 {
+    internal static class SettingsFile
+    {
+        // Mono's settings provider writes each setting not read yet as empty, which then fails to parse: a test that
+        // stores a setting reads them all first (.NET reads them all at the first one).
+        internal static void ReadAll()
+        {
+            foreach (SettingsProperty property in Settings.Default.Properties)
+            {
+                _ = Settings.Default[property.Name];
+            }
+        }
+    }
+
     public class UtilitiesTests
     {
         [Theory]
@@ -25,6 +39,7 @@ namespace DVR_Portal_2_0.Tests
         [Fact]
         public void ATechniciansOverrideDecidesTheTypeOfAKnownSerialNumber()
         {
+            SettingsFile.ReadAll();
             var settings = SettingsManager.Instance;
             var (overrideType, deviceType) = (settings.SettingOverrideDVRType, settings.SettingOverrideDeviceType);
             try
