@@ -270,9 +270,9 @@ namespace DVR_Portal_2_0.Models
         /// </summary>
         public FrameSize EVENT_DATA_29 => (FrameSize)((_Group0x80XX[40, 0] << 8) + _Group0x80XX[40, 1]);
         /// <summary>
-        /// EVENT_DATA_30
+        /// EVENT_DATA_30, in the high word, where the event log takes the threshold value from
         /// </summary>
-        public int EVENT_DATA_30 => (_Group0x80XX[41, 0] << 24) + (_Group0x80XX[41, 1] << 16) + (_Group0x80XX[42, 0] << 8) + _Group0x80XX[42, 1];
+        public int EVENT_DATA_30 => (_Group0x80XX[41, 0] << 24) + (_Group0x80XX[41, 1] << 16);
         /// <summary>
         /// EVENT_DATA_31
         /// </summary>

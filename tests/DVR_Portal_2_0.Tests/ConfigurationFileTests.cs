@@ -147,12 +147,17 @@ namespace DVR_Portal_2_0.Tests
                 { Fields.RegulatorVoltageSetPoint, "240.5" }, { Fields.ReversePowerThreshold, "20.004" }, { Fields.AuxInputType, "Auxillary-Control" },
                 { "SensingPhases", "Three Phase" }, { Fields.CustomerTag1, "Plant 7" }, { Fields.CustomerTag2, "" }
             };
+            // an older file without the KWKd parameter keeps the default there
             var legacy = new XDocument(new XElement("DVR16Settings", new XElement("Info", new XElement("Version", "1.6.3")),
-                defaults.Descendants().Where(e => e.Element("Preset1") != null && !overrides.ContainsKey(e.Name.LocalName))
+                defaults.Descendants().Where(e => e.Element("Preset1") != null && !overrides.ContainsKey(e.Name.LocalName) && e.Name.LocalName != "KWKd")
                     .Select(e => Row(e.Name.LocalName, e.Element("Preset1").Value)),
                 overrides.Select(o => Row(o.Key, o.Value))));
 
+            // converted on a machine whose decimal separator is a comma
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             var result = InputFileConverter.ConvertLegacyData(DeviceType.DVR2000EPlus, legacy, DefaultSettings);
+            CultureInfo.CurrentCulture = culture;
             Assert.True(result.IsSuccess, result.ErrorMsg);
 
             var dvr = new DVR2500();

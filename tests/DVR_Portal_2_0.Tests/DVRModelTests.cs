@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DVR_Portal_2_0.Models;
 using DVR_Portal_2_0.Other;
 using Xunit;
@@ -41,12 +42,16 @@ namespace DVR_Portal_2_0.Tests
             dvr.GAIN_AVR_KP = -12.75;
             dvr.POL_VAR_PF_OFF = SignalPolarity.ACTIVE_HIGH;
             dvr.ID_CUSTOMER_TAG1 = "TAG";
+            dvr.PROT_LEVEL_CS_OE = 1.001;   // scaled, 1000.999...: the register holds 1001, not 1000
+            dvr.CFG_PT_RATIO = 1.15;
 
             Assert.Equal(-12.75, new DVR2500 { Group0x62XX = dvr.Group0x62XX }.GAIN_AVR_KP, 3);
+            Assert.Equal(1.001, new DVR2500 { Group0x54XX = dvr.Group0x54XX }.PROT_LEVEL_CS_OE, 3);
             var copy = new DVR2500 { Group0x63XX = dvr.Group0x63XX, Group0x51XX = dvr.Group0x51XX };
             Assert.Equal(SignalPolarity.ACTIVE_HIGH, copy.POL_VAR_PF_OFF);
             Assert.Equal(SignalPolarity.ACTIVE_LOW, copy.POL_DROOP_OFF);
             Assert.Equal("TAG", copy.ID_CUSTOMER_TAG1);
+            Assert.Equal(1.15, copy.CFG_PT_RATIO, 3);
         }
 
         [Fact]
@@ -72,7 +77,7 @@ namespace DVR_Portal_2_0.Tests
         public void AnEventRecordReadFromTheDvrBuildsADVREvent()
         {
             var dvr = new DVR2500();
-            dvr.Group0x80XX = Registers(dvr.Group0x80XXNumberOfRegisters, (3, 107), (4, 7), (5, 19), (6, 3), (7, 28), (8, 14), (9, 5), (10, 9), (11, 4801));
+            dvr.Group0x80XX = Registers(dvr.Group0x80XXNumberOfRegisters, (3, 107), (4, 7), (5, 19), (6, 3), (7, 28), (8, 14), (9, 5), (10, 9), (11, 4801), (13, 12345));
 
             var ev = new DVREvent();
             ev.Items["Event Code"].Value = dvr.EVENT_INDEX;
@@ -87,6 +92,19 @@ namespace DVR_Portal_2_0.Tests
             Assert.Equal(107, dvr.EVENT_CODE);
             Assert.Equal(480.1, dvr.EVENT_DATA_00, 3);
             Assert.Equal("03/28/19 14:05:09", ev.DateTime());
+
+            // the CSV shows the real power as a whole number, whatever the decimal separator of the culture
+            ev.Items["Real Power"].Value = dvr.EVENT_DATA_02;
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("1234", ev.Items["Real Power"].GetStringRepresentation("Real Power"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

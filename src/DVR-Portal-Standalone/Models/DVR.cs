@@ -153,8 +153,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)(((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 1])) * 0.001); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 0] = (byte)(((Int32)(value * 1000) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 1] = (byte)(((Int32)(value * 1000) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 1] = (byte)(((Int32)Math.Round(value * 1000) >> 0) & 0xFF);
             }
         }
 
@@ -163,8 +163,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 3, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -173,8 +173,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 1])) * 0.001); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 0] = (byte)(((Int32)(value * 1000) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 1] = (byte)(((Int32)(value * 1000) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 1] = (byte)(((Int32)Math.Round(value * 1000) >> 0) & 0xFF);
             }
         }
 
@@ -183,8 +183,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 1]))) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -195,8 +195,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 1]))) * 0.001); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 0] = (byte)(((Int32)(value * 1000) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 1] = (byte)(((Int32)(value * 1000) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 1] = (byte)(((Int32)Math.Round(value * 1000) >> 0) & 0xFF);
             }
         }
 
@@ -205,8 +205,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -225,8 +225,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
         public SignalPolarity POL_DYNAMIC_SLOPE
@@ -244,8 +244,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 11, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 1])) * 0.01); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 0] = (byte)(((Int32)(value * 100) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 1] = (byte)(((Int32)(value * 100) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 0] = (byte)(((Int32)Math.Round(value * 100) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 1] = (byte)(((Int32)Math.Round(value * 100) >> 0) & 0xFF);
             }
         }
 
@@ -254,8 +254,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -264,8 +264,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 13, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 1])) * 0.01); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 0] = (byte)(((Int32)(value * 100) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 1] = (byte)(((Int32)(value * 100) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 0] = (byte)(((Int32)Math.Round(value * 100) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 1] = (byte)(((Int32)Math.Round(value * 100) >> 0) & 0xFF);
             }
         }
 
@@ -274,8 +274,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 14, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -284,8 +284,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 15, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 1])) * 0.01); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 0] = (byte)(((Int32)(value * 100) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 1] = (byte)(((Int32)(value * 100) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 0] = (byte)(((Int32)Math.Round(value * 100) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 1] = (byte)(((Int32)Math.Round(value * 100) >> 0) & 0xFF);
             }
         }
 
@@ -304,8 +304,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 17, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 0] = (byte)((((UInt16)(value * 10)) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 1] = (byte)((((UInt16)(value * 10)) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 1] = (byte)((((UInt16)Math.Round(value * 10)) >> 0) & 0xFF);
             }
         }
 
@@ -324,8 +324,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 19, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -334,8 +334,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 20, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -344,8 +344,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 21, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -354,8 +354,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 22, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 0] = (byte)(((Int32)(value * 10) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 1] = (byte)(((Int32)(value * 10) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 1] = (byte)(((Int32)Math.Round(value * 10) >> 0) & 0xFF);
             }
         }
 
@@ -364,8 +364,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 23, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 1])) * 0.001); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 0] = (byte)(((Int32)(value * 1000) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 1] = (byte)(((Int32)(value * 1000) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 1] = (byte)(((Int32)Math.Round(value * 1000) >> 0) & 0xFF);
             }
         }
 
@@ -404,8 +404,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 27, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 0] = (byte)((((UInt16)(value * 10)) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 1] = (byte)((((UInt16)(value * 10)) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 1] = (byte)((((UInt16)Math.Round(value * 10)) >> 0) & 0xFF);
             }
         }
 
@@ -414,8 +414,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 28, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 1])) * 0.1); }
             set
             {
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 0] = (byte)((((UInt16)(value * 10)) >> 8) & 0xFF);
-                _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 1] = (byte)((((UInt16)(value * 10)) >> 0) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
+                _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 1] = (byte)((((UInt16)Math.Round(value * 10)) >> 0) & 0xFF);
             }
         }
 
@@ -437,8 +437,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 0, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 1])) * 0.1); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 0] = (byte)((((UInt16)(value * 10)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 1] = (byte)((((UInt16)(value * 10)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 1] = (byte)((((UInt16)Math.Round(value * 10)) >> 0) & 0xFF);
             }
         }
 
@@ -447,8 +447,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 1, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 1])) * 0.1); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 0] = (byte)((((UInt16)(value * 10)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 1] = (byte)((((UInt16)(value * 10)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 1] = (byte)((((UInt16)Math.Round(value * 10)) >> 0) & 0xFF);
             }
         }
 
@@ -477,8 +477,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 1])) * 0.01); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 0] = (byte)((((UInt16)(value * 100)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 1] = (byte)((((UInt16)(value * 100)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 1] = (byte)((((UInt16)Math.Round(value * 100)) >> 0) & 0xFF);
             }
         }
 
@@ -487,8 +487,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 1])) * 0.01); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 0] = (byte)((((UInt16)(value * 100)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 1] = (byte)((((UInt16)(value * 100)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 1] = (byte)((((UInt16)Math.Round(value * 100)) >> 0) & 0xFF);
             }
         }
 
@@ -497,8 +497,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 1])) * 0.01); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 0] = (byte)((((UInt16)(value * 100)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 1] = (byte)((((UInt16)(value * 100)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 1] = (byte)((((UInt16)Math.Round(value * 100)) >> 0) & 0xFF);
             }
         }
 
@@ -507,8 +507,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 1])) * 0.01); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 0] = (byte)((((UInt16)(value * 100)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 1] = (byte)((((UInt16)(value * 100)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 1] = (byte)((((UInt16)Math.Round(value * 100)) >> 0) & 0xFF);
             }
         }
 
@@ -517,8 +517,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 8, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 1])) * 0.01); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 0] = (byte)((((UInt16)(value * 100)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 1] = (byte)((((UInt16)(value * 100)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 1] = (byte)((((UInt16)Math.Round(value * 100)) >> 0) & 0xFF);
             }
         }
 
@@ -527,8 +527,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 1])) * 0.01); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 0] = (byte)((((UInt16)(value * 100)) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 1] = (byte)((((UInt16)(value * 100)) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 1] = (byte)((((UInt16)Math.Round(value * 100)) >> 0) & 0xFF);
             }
         }
 
@@ -537,8 +537,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 10, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 1])) * 0.001); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 0] = (byte)(((UInt16)(value * 1000) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 1] = (byte)(((UInt16)(value * 1000) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 0] = (byte)(((UInt16)Math.Round(value * 1000) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 1] = (byte)(((UInt16)Math.Round(value * 1000) >> 0) & 0xFF);
             }
         }
 
@@ -557,8 +557,8 @@ namespace DVR_Portal_2_0.Models
             get { return (Double)(((_Group0x70XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 1]) * 0.001); }
             set
             {
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 0] = (byte)(((UInt16)(value * 1000) >> 8) & 0xFF);
-                _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 1] = (byte)(((UInt16)(value * 1000) >> 0) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 0] = (byte)(((UInt16)Math.Round(value * 1000) >> 8) & 0xFF);
+                _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 1] = (byte)(((UInt16)Math.Round(value * 1000) >> 0) & 0xFF);
             }
         }
         #endregion

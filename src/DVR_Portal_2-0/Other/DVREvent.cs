@@ -17,7 +17,7 @@ namespace DVR_Portal_2_0.Other
                 {
                     case "Real Power":
                         double outvalue;
-                        if (double.TryParse(Value.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out outvalue))
+                        if (double.TryParse(Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out outvalue))
                         {
                             return ((int)outvalue).ToString();
                         }

@@ -121,7 +121,7 @@ namespace DVR_Portal_2_0.Other
                                 val = row.ItemArray.GetValue(4).ToString();
                             }
                             float valfloat;
-                            if (float.TryParse(val, out valfloat))
+                            if (float.TryParse(val, NumberStyles.Float, CultureInfo.InvariantCulture, out valfloat))
                             {
                                 valfloat = (float)Math.Round(valfloat, 2) * -1; //negate and round off to 2 decimal places
                                 newParameterValues[ra] = valfloat.ToString(CultureInfo.InvariantCulture);
@@ -175,21 +175,21 @@ namespace DVR_Portal_2_0.Other
                     {
                         if (string.Equals(_newParameters[j], "CustomerTag1", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            if (string.Equals(tableName, "Identification", StringComparison.InvariantCultureIgnoreCase))
+                            if (string.Equals(tableName, "Identification", StringComparison.InvariantCultureIgnoreCase) && newParameterValues.ContainsKey("CustomerTag1"))
                             {
                                 ds.Tables["Identification"].Rows[0]["CustomerTag1"] = newParameterValues["CustomerTag1"];
                             }
                         }
                         else if (string.Equals(_newParameters[j], "CustomerTag2", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            if (string.Equals(tableName, "Identification", StringComparison.InvariantCultureIgnoreCase))
+                            if (string.Equals(tableName, "Identification", StringComparison.InvariantCultureIgnoreCase) && newParameterValues.ContainsKey("CustomerTag2"))
                             {
                                 ds.Tables["Identification"].Rows[0]["CustomerTag2"] = newParameterValues["CustomerTag2"];
                             }
                         }
                         else
                         {
-                            if (_newParameters[j] == tableName)
+                            if (_newParameters[j] == tableName && newParameterValues.ContainsKey(tableName))
                             {
                                 dt.Rows[0]["Preset1"] = newParameterValues[tableName];
                                 dt.Rows[0]["Preset2"] = newParameterValues[tableName];

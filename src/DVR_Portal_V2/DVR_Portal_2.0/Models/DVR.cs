@@ -1,3 +1,5 @@
+using System;
+
 namespace DVR_Portal_2_0.Models
 {
     public abstract partial class DVR
@@ -5,95 +7,95 @@ namespace DVR_Portal_2_0.Models
         public double PROT_LEVEL_CS_OV
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPL, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPL, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPL, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPL, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPL, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_LEVEL_CS_UV
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPL, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPL, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPL, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPL, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPL, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_LEVEL_CS_OE
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPL, 1]) * 0.001; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPL, 0] = (byte)(((int)(value * 1000)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPL, 1] = (byte)(((int)(value * 1000)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPL, 0] = (byte)(((int)Math.Round(value * 1000)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPL, 1] = (byte)(((int)Math.Round(value * 1000)) & 0xFF); }
         }
         public double PROT_LEVEL_CS_UE
         {
             get { return ((short)((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPL, 1])) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPL, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPL, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPL, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPL, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
 
         public double PROT_LEVEL_CS_VIMB
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPL, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPL, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPL, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPL, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPL, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_LEVEL_CS_RP
         {
             get { return ((short)((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPL, 1])) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPL, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPL, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPL, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPL, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
 
         public double PROT_HYST_CS_OV
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVPH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_HYST_CS_UV
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVPH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_HYST_CS_OE
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPH, 1]) * 0.001; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPH, 0] = (byte)(((int)(value * 1000)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPH, 1] = (byte)(((int)(value * 1000)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPH, 0] = (byte)(((int)Math.Round(value * 1000)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OEPH, 1] = (byte)(((int)Math.Round(value * 1000)) & 0xFF); }
         }
         public double PROT_HYST_CS_UE
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UEPH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_HYST_CS_VIMB
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBPH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_HYST_CS_RP
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPPH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
 
         public double PROT_TIMER_CS_OV
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVTH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVTH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVTH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVTH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVTH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OVTH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_TIMER_CS_UV
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVTH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVTH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVTH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVTH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVTH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UVTH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_TIMER_CS_OE
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OETH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OETH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OETH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OETH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OETH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_OETH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_TIMER_CS_UE
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UETH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UETH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UETH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UETH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UETH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_UETH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_TIMER_CS_VIMB
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBTH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBTH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBTH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBTH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBTH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_VIMBTH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_TIMER_CS_RP
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPTH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPTH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPTH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPTH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPTH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CS_RPTH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
 
         public int PROT_LEVEL_CS_OT1
@@ -223,23 +225,23 @@ namespace DVR_Portal_2_0.Models
         public double PROT_LEVEL_LIM_FCL
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_FCLPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_FCLPL, 1]) * 0.001; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_FCLPL, 0] = (byte)(((int)(value * 1000)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_FCLPL, 1] = (byte)(((int)(value * 1000)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_FCLPL, 0] = (byte)(((int)Math.Round(value * 1000)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_FCLPL, 1] = (byte)(((int)Math.Round(value * 1000)) & 0xFF); }
         }
         public double PROT_LEVEL_LIM_UF
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_UFPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_UFPL, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_UFPL, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_UFPL, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_UFPL, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_UFPL, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
         public double PROT_LEVEL_LIM_PL
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_PLPL, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_PLPL, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_PLPL, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_PLPL, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_PLPL, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.LIM_PLPL, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
 
         public double PROT_TIMER_CA_LOCAN
         {
             get { return ((_Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CA_LOCATH, 0] << 8) + _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CA_LOCATH, 1]) * 0.1; }
-            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CA_LOCATH, 0] = (byte)(((int)(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CA_LOCATH, 1] = (byte)(((int)(value * 10)) & 0xFF); }
+            set { _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CA_LOCATH, 0] = (byte)(((int)Math.Round(value * 10)) >> 8 & 0xFF); _Group0x54XX[(int)CFG_PS_ACTIVE, (int)OPREG.CA_LOCATH, 1] = (byte)(((int)Math.Round(value * 10)) & 0xFF); }
         }
 
         public int PROT_LEVEL_CA_TPA1

@@ -64,6 +64,7 @@ namespace DVR_Portal_2_0.Models
         public virtual void InitializeData()
         {
             _Group0x10XX = new byte[4, 13, 2];
+            _Group0x11XX = new byte[4, 7, 2];
             _Group0x20XX = new byte[4, 24, 2];
             _Group0x30XX = new byte[4, 12, 2];
 

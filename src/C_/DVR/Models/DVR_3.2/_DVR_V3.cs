@@ -1,3 +1,4 @@
+using System;
 using System.Linq.Expressions;
 
 namespace DVR_Portal_2_0.Models
@@ -269,8 +270,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x12, 0x00] = (byte)((((int)(value*1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x12, 0x01] = (byte)((((int)(value*1000d)))     & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x12, 0x00] = (byte)((((int)Math.Round(value*1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x12, 0x01] = (byte)((((int)Math.Round(value*1000d)))     & 0xff);
             }
         }
         public double CAN_MSG_TIME_2
@@ -281,8 +282,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x13, 0x00] = (byte)((((int)(value * 1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x13, 0x01] = (byte)((((int)(value * 1000d))) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x13, 0x00] = (byte)((((int)Math.Round(value * 1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x13, 0x01] = (byte)((((int)Math.Round(value * 1000d))) & 0xff);
             }
         }
         public double CAN_MSG_TIME_3
@@ -293,8 +294,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x14, 0x00] = (byte)((((int)(value * 1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x14, 0x01] = (byte)((((int)(value * 1000d))) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x14, 0x00] = (byte)((((int)Math.Round(value * 1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x14, 0x01] = (byte)((((int)Math.Round(value * 1000d))) & 0xff);
             }
         }
         public double CAN_MSG_TIME_4
@@ -305,8 +306,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x15, 0x00] = (byte)((((int)(value * 1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x15, 0x01] = (byte)((((int)(value * 1000d))) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x15, 0x00] = (byte)((((int)Math.Round(value * 1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x15, 0x01] = (byte)((((int)Math.Round(value * 1000d))) & 0xff);
             }
         }
         public double CAN_MSG_TIME_5
@@ -317,8 +318,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x16, 0x00] = (byte)((((int)(value * 1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x16, 0x01] = (byte)((((int)(value * 1000d))) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x16, 0x00] = (byte)((((int)Math.Round(value * 1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x16, 0x01] = (byte)((((int)Math.Round(value * 1000d))) & 0xff);
             }
         }
         public double CAN_MSG_TIME_6
@@ -329,8 +330,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x17, 0x00] = (byte)((((int)(value * 1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x17, 0x01] = (byte)((((int)(value * 1000d))) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x17, 0x00] = (byte)((((int)Math.Round(value * 1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x17, 0x01] = (byte)((((int)Math.Round(value * 1000d))) & 0xff);
             }
         }
         public double CAN_MSG_TIME_7
@@ -341,8 +342,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x18, 0x00] = (byte)((((int)(value * 1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x18, 0x01] = (byte)((((int)(value * 1000d))) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x18, 0x00] = (byte)((((int)Math.Round(value * 1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x18, 0x01] = (byte)((((int)Math.Round(value * 1000d))) & 0xff);
             }
         }
         public int CAN_MSG1_PRI
@@ -485,8 +486,8 @@ namespace DVR_Portal_2_0.Models
             }
             set
             {
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x1C, 0x00] = (byte)((((int)(value * 1000d)) >> 8) & 0xff);
-                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x1C, 0x01] = (byte)((((int)(value * 1000d))) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x1C, 0x00] = (byte)((((int)Math.Round(value * 1000d)) >> 8) & 0xff);
+                _Group0x60XX[(int)CFG_PS_ACTIVE, 0x1C, 0x01] = (byte)((((int)Math.Round(value * 1000d))) & 0xff);
             }
         }
         #endregion
