@@ -800,7 +800,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     // only update the dvr datetime if it has already been set
                     if (this._controlData.CurrentDVR.RTC_MONTH != 0)
-                        this._eventLogViewModel.DVRDateTime = new DateTime(this._controlData.CurrentDVR.RTC_YEAR + DVR_REGISTERS_READ_TIMEOUT, (int)this._controlData.CurrentDVR.RTC_MONTH, (int)this._controlData.CurrentDVR.RTC_DAY, (int)this._controlData.CurrentDVR.RTC_HOUR, (int)this._controlData.CurrentDVR.RTC_MINUTE, (int)this._controlData.CurrentDVR.RTC_SECOND);
+                        this._eventLogViewModel.DVRDateTime = new DateTime(this._controlData.CurrentDVR.RTC_YEAR + 2000, (int)this._controlData.CurrentDVR.RTC_MONTH, (int)this._controlData.CurrentDVR.RTC_DAY, (int)this._controlData.CurrentDVR.RTC_HOUR, (int)this._controlData.CurrentDVR.RTC_MINUTE, (int)this._controlData.CurrentDVR.RTC_SECOND);
                     else
                         this._eventLogViewModel.DVRDateTime = new DateTime();
                 }

@@ -13,6 +13,7 @@ namespace DVR_Portal_2_0.Interfaces
         string SettingSuperUserPassword { get; set; }
 
         string AdminCode { get; }
+        string MasterPassword { get; }
 
         int CommReadTimeout { get; }
         int CommWriteTimeout { get; }

@@ -4,7 +4,7 @@ namespace DVR_Portal_2_0.Models
 {
     /// <summary>
     /// The portal's settings, kept between runs: the user's choices in the user's configuration file, and the
-    /// application's own (admin code, serial timeouts) in the program's configuration file.
+    /// application's own (admin code, master password, serial timeouts) in the program's configuration file.
     /// </summary>
     public sealed class Settings : ApplicationSettingsBase
     {
@@ -39,6 +39,9 @@ namespace DVR_Portal_2_0.Models
 
         [ApplicationScopedSetting, DefaultSettingValue("")]
         public string AdminCode => (string)this[nameof(AdminCode)];
+
+        [ApplicationScopedSetting, DefaultSettingValue("")]
+        public string MasterPassword => (string)this[nameof(MasterPassword)];
 
         [ApplicationScopedSetting, DefaultSettingValue("500")]
         public int CommReadTimeout => (int)this[nameof(CommReadTimeout)];

@@ -35,6 +35,8 @@ namespace DVR_Portal_2_0.Models
 
         public string AdminCode => _settings.AdminCode;
 
+        public string MasterPassword => _settings.MasterPassword;
+
         public int CommReadTimeout => _settings.CommReadTimeout;
 
         public int CommWriteTimeout => _settings.CommWriteTimeout;

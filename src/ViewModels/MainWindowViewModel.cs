@@ -99,9 +99,9 @@ namespace DVR_Portal_2_0.ViewModels
                                 MessageBoxButton.OK,
                                 MessageBoxImage.Error);
                         }));
-                        Utilities.Utilities.Logger.Error($"There was an error parsing the XML file. Error: {dvrDataStreamEx.Message}");
-                        success = false;
                     }
+                    Utilities.Utilities.Logger.Error($"There was an error parsing the XML file. Error: {dvrDataStreamEx.Message}");
+                    success = false;
                 }
                 finally
                 {
@@ -237,9 +237,9 @@ namespace DVR_Portal_2_0.ViewModels
                             MessageBoxButton.OK,
                             MessageBoxImage.Error);
                     }));
-                    Utilities.Utilities.Logger.Error($"There was an error parsing the XML file. Error: {dvrDataStreamEx.Message}");
-                    success = false;
                 }
+                Utilities.Utilities.Logger.Error($"There was an error parsing the XML file. Error: {dvrDataStreamEx.Message}");
+                success = false;
             }
             finally
             {

@@ -21,7 +21,7 @@ namespace DVR_Portal_2_0.ViewModels
         #region Constants
 
         private const int DVR_REFRESH_RATE = 250;                   // ms between two reads of the DVR, and given to the DVR after a write
-        private const int DVR_REGISTERS_READ_TIMEOUT = 2000;        // ms; also the base year of the DVR clock, whose RTC_YEAR counts from 2000
+        private const int DVR_REGISTERS_READ_TIMEOUT = 2000;        // ms
         private const int DVR_THREAD_IS_BUSY_WAIT_TIME = 50;        // ms
         private const int DVR_LOG_EVENT_READ_MAX_RETRIES = 4;       // also the number of reads between two refreshes of the clock page
         private const string DEFAULT_DVR_SETTINGS_FILE = "DefaultDVRSettings.xml";     // what a DVR2000 settings file is converted into

@@ -29,7 +29,7 @@ namespace DVR_Portal_2_0.ViewModels
         {
             var version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
             _aboutBoxVersionInfo = "©2016 - 2019 Contoso Power Systems" + Environment.NewLine +
-                                  "DVR Portal " + $"DVR Portal - {version.Major}.{version.Minor}.{version.Build}" + Environment.NewLine +
+                                  $"DVR Portal - {version.Major}.{version.Minor}.{version.Build}" + Environment.NewLine +
                                   DateTime.Now.Date.ToShortDateString();
         }
     }

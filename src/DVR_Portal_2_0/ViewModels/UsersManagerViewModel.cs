@@ -80,7 +80,7 @@ namespace DVR_Portal_2_0.ViewModels
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 return;
             }
-            if (OldPassword != "MASTER_PASSWORD_PLACEHOLDER" && OldPassword != Utilities.Decrypt(Storage.SettingSuperUserPassword))
+            if (OldPassword != Storage.MasterPassword && OldPassword != Utilities.Decrypt(Storage.SettingSuperUserPassword))
             {
                 MessageBox.Show("The password cannot be changed because the old " +
                                 "entered password is incorrect.",

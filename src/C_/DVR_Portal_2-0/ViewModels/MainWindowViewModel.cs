@@ -88,12 +88,17 @@ namespace DVR_Portal_2_0.ViewModels
                 }
                 finally
                 {
-                    _configurationViewModel.UpdateSetPoints();
+                    try
+                    {
+                        _configurationViewModel.UpdateSetPoints();
 
-                    _controlData.CurrentDVR.Group0x20XX = _controlData.CurrentProtocol.Read(_controlData.CurrentDVR.Group0x20XXStartAddress, _controlData.CurrentDVR.Group0x20XXNumberOfRegisters);
-                    _configurationViewModel.Group0x20XXChanged(false);
-
-                    ResumeDVRReading();
+                        _controlData.CurrentDVR.Group0x20XX = _controlData.CurrentProtocol.Read(_controlData.CurrentDVR.Group0x20XXStartAddress, _controlData.CurrentDVR.Group0x20XXNumberOfRegisters);
+                        _configurationViewModel.Group0x20XXChanged(false);
+                    }
+                    finally
+                    {
+                        ResumeDVRReading();
+                    }
                 }
             }
         }

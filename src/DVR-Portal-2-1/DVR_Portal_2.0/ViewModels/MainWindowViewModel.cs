@@ -385,9 +385,11 @@ namespace DVR_Portal_2_0.ViewModels
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                Utilities.Logger.Error("ReadLogEvents exception");
+                Utilities.Logger.Error("ReadLogEvents exception. Message: " + ex.Message);
+                MessageBox.Show("An error occured while reading the events log from the DVR. Please refer to the error log for additional information.",
+                                "Events Log Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                 ActivateMeteringTab();
             }
             finally
@@ -495,9 +497,10 @@ namespace DVR_Portal_2_0.ViewModels
                 if (status[0, 1] == 0xFF)
                 {
                     Utilities.Logger.Error("An error was reported while reading event IDX " + eventIndex);
-                    if (++retryNmbr > DVR_LOG_EVENT_READ_MAX_RETRIES)
-                        break;
                 }
+
+                if (++retryNmbr > DVR_LOG_EVENT_READ_MAX_RETRIES)
+                    break;
             }
 
             Utilities.Logger.Error("Gave up trying to read event " + eventIndex);
@@ -566,6 +569,8 @@ namespace DVR_Portal_2_0.ViewModels
             catch (Exception x)
             {
                 Utilities.Logger.Error("An exception occured while processing the logged events. Ex: " + x.Message);
+                MessageBox.Show("An error occured while attempting to save the events log to the file. Please refer to the error log for additional information.",
+                                "Save Events Log Error", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 

@@ -77,7 +77,7 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 // display an error mesage
                 MessageBox.Show("The saving of DVR settings is only allowed while the DVR is in STANDBY mode." , "Invalid DVR State for Attempted Operation",
-                                    MessageBoxButton.OKCancel, MessageBoxImage.Exclamation);
+                                    MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
             }
 
@@ -168,11 +168,11 @@ namespace DVR_Portal_2_0.ViewModels
                     if (WriteDataSync(0x5301, buffer, 100))
                     {
                         WritePreset(currentPreset, false);
-
-                        _controlData.CurrentDVR.CFG_PS_ACTIVE = currentPreset;
-                        _controlData.NonPeriodicOpInProgress = false;
                     }
                 }
+
+                _controlData.CurrentDVR.CFG_PS_ACTIVE = currentPreset;
+                _controlData.NonPeriodicOpInProgress = false;
             }
         }
 
@@ -272,6 +272,9 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 // Log the error
                 Utilities.Logger.Error("SaveOfflineConfigDataToFile exception. Message: " + e.Message);
+
+                MessageBox.Show("An error occured while attempting to save the DVR settings to the file. Please refer to the error log for additional information.", 
+                                     "Save DVR Settings Error", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 

@@ -151,14 +151,14 @@ namespace DVR_Portal_2_0.ViewModels
                     //Thermal Amb 
                     case 16:
                         _dvr.PROT_EN_NCS_OT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
-                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
+                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf) && dlbuf >= UInt16.MinValue && dlbuf <= UInt16.MaxValue)
                             _dvr.PROT_LEVEL_NCS_DVR_OTA = Convert.ToUInt16(dlbuf);
                         break;
 
                     //Thermal Sink 
                     case 17:
                         _dvr.PROT_EN_NCS_OT = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
-                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
+                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf) && dlbuf >= UInt16.MinValue && dlbuf <= UInt16.MaxValue)
                             _dvr.PROT_LEVEL_NCS_DVR_OTS= Convert.ToUInt16(dlbuf);
                         break;
 
@@ -224,7 +224,7 @@ namespace DVR_Portal_2_0.ViewModels
                     //DVR OTW
                     case 27:
                         _dvr.PROT_EN_NCS_ST07 = ((bool)x["IsEnabled"] == true) ? DVR.EnableStatus.ENABLED : DVR.EnableStatus.DISABLED;
-                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
+                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf) && dlbuf >= UInt16.MinValue && dlbuf <= UInt16.MaxValue)
                             _dvr.PROT_LEVEL_NCS_ST07 = Convert.ToUInt16(dlbuf);
                         break;
 
@@ -247,12 +247,12 @@ namespace DVR_Portal_2_0.ViewModels
                         break;
                     
                     case 31: /* Over current trip  */
-                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
+                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf) && dlbuf >= Int16.MinValue && dlbuf <= Int16.MaxValue)
                             _dvr.PROT_LEVEL_NCA_OCKT = Convert.ToInt16(dlbuf);
                         break;
 
                     case 32: /* Over current scale */
-                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf))
+                        if (double.TryParse(x["Threshold"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out dlbuf) && dlbuf >= Int16.MinValue && dlbuf <= Int16.MaxValue)
                             _dvr.PROT_LEVEL_NCA_SCKT = Convert.ToInt16(dlbuf);
                         break;
                     default:

@@ -185,25 +185,25 @@ namespace DVR_Portal_2_0.ViewModels
 
             XElement xconstants = xroot.Element("Constants");
 
-            _controlData.CurrentDVR.CAL_VBA_SLOPE = xconstants.Element("Vab") != null ? Convert.ToDouble(xconstants.Element("Vab").Value) : 0;
-            _controlData.CurrentDVR.CAL_VCA_SLOPE = xconstants.Element("Vca") != null ? Convert.ToDouble(xconstants.Element("Vca").Value) : 0;
-            _controlData.CurrentDVR.CAL_IA_SLOPE = xconstants.Element("Ia") != null ? Convert.ToDouble(xconstants.Element("Ia").Value) : 0;
-            _controlData.CurrentDVR.CAL_IB_SLOPE = xconstants.Element("Ib") != null ? Convert.ToDouble(xconstants.Element("Ib").Value) : 0;
-            _controlData.CurrentDVR.CAL_IC_SLOPE = xconstants.Element("Ic") != null ? Convert.ToDouble(xconstants.Element("Ic").Value) : 0;
-            _controlData.CurrentDVR.CAL_AUX_SLOPE = xconstants.Element("Vanalog") != null ? Convert.ToDouble(xconstants.Element("Vanalog").Value) : 0;
-            _controlData.CurrentDVR.CAL_IFIELD_SLOPE = xconstants.Element("Ifield") != null ? Convert.ToDouble(xconstants.Element("Ifield").Value) : 0;
-            _controlData.CurrentDVR.CAL_RTD1_SLOPE = xconstants.Element("RTDA") != null ? Convert.ToDouble(xconstants.Element("RTDA").Value) : 0;
-            _controlData.CurrentDVR.CAL_RTD2_SLOPE = xconstants.Element("RTDB") != null ? Convert.ToDouble(xconstants.Element("RTDB").Value) : 0;
-            _controlData.CurrentDVR.CAL_P_SLOPE = xconstants.Element("Preal") != null ? Convert.ToDouble(xconstants.Element("Preal").Value) : 0;
-            _controlData.CurrentDVR.CAL_RTD1_OFFSET = xconstants.Element("Taoffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("Taoffset").Value) : (Int16)0;
-            _controlData.CurrentDVR.CAL_RTD2_OFFSET = xconstants.Element("Tboffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("Tboffset").Value) : (Int16)0;
-            _controlData.CurrentDVR.CAL_AUX_OFFSET = xconstants.Element("Auxoffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("Auxoffset").Value) : (Int16)0;
-            _controlData.CurrentDVR.CAL_IFIELD_OFFSET = xconstants.Element("CurrentOffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("CurrentOffset").Value) : (Int16)0;
-            _controlData.CurrentDVR.CAL_BAT_SLOPE = xconstants.Element("VBAT") != null ? Convert.ToDouble(xconstants.Element("VBAT").Value) : 0;
-            _controlData.CurrentDVR.CAL_BAT_OFFSET = xconstants.Element("VBATOFFSET") != null ? (Int16)Convert.ToDouble(xconstants.Element("VBATOFFSET").Value) : (Int16)0;
-            _controlData.CurrentDVR.CAL_VUTIL_SLOPE = xconstants.Element("VUTIL") != null ? Convert.ToDouble(xconstants.Element("VUTIL").Value) : 0;
-            _controlData.CurrentDVR.CAL_PMG_SLOPE = xconstants.Element("VPMG") != null ? Convert.ToDouble(xconstants.Element("VPMG").Value) : 0;
-            _controlData.CurrentDVR.CAL_VBC_SLOPE = xconstants.Element("Vbc") != null ? Convert.ToDouble(xconstants.Element("Vbc").Value) : 0;
+            _controlData.CurrentDVR.CAL_VBA_SLOPE = xconstants.Element("Vab") != null ? Convert.ToDouble(xconstants.Element("Vab").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_VCA_SLOPE = xconstants.Element("Vca") != null ? Convert.ToDouble(xconstants.Element("Vca").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_IA_SLOPE = xconstants.Element("Ia") != null ? Convert.ToDouble(xconstants.Element("Ia").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_IB_SLOPE = xconstants.Element("Ib") != null ? Convert.ToDouble(xconstants.Element("Ib").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_IC_SLOPE = xconstants.Element("Ic") != null ? Convert.ToDouble(xconstants.Element("Ic").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_AUX_SLOPE = xconstants.Element("Vanalog") != null ? Convert.ToDouble(xconstants.Element("Vanalog").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_IFIELD_SLOPE = xconstants.Element("Ifield") != null ? Convert.ToDouble(xconstants.Element("Ifield").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_RTD1_SLOPE = xconstants.Element("RTDA") != null ? Convert.ToDouble(xconstants.Element("RTDA").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_RTD2_SLOPE = xconstants.Element("RTDB") != null ? Convert.ToDouble(xconstants.Element("RTDB").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_P_SLOPE = xconstants.Element("Preal") != null ? Convert.ToDouble(xconstants.Element("Preal").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_RTD1_OFFSET = xconstants.Element("Taoffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("Taoffset").Value, CultureInfo.InvariantCulture) : (Int16)0;
+            _controlData.CurrentDVR.CAL_RTD2_OFFSET = xconstants.Element("Tboffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("Tboffset").Value, CultureInfo.InvariantCulture) : (Int16)0;
+            _controlData.CurrentDVR.CAL_AUX_OFFSET = xconstants.Element("Auxoffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("Auxoffset").Value, CultureInfo.InvariantCulture) : (Int16)0;
+            _controlData.CurrentDVR.CAL_IFIELD_OFFSET = xconstants.Element("CurrentOffset") != null ? (Int16)Convert.ToDouble(xconstants.Element("CurrentOffset").Value, CultureInfo.InvariantCulture) : (Int16)0;
+            _controlData.CurrentDVR.CAL_BAT_SLOPE = xconstants.Element("VBAT") != null ? Convert.ToDouble(xconstants.Element("VBAT").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_BAT_OFFSET = xconstants.Element("VBATOFFSET") != null ? (Int16)Convert.ToDouble(xconstants.Element("VBATOFFSET").Value, CultureInfo.InvariantCulture) : (Int16)0;
+            _controlData.CurrentDVR.CAL_VUTIL_SLOPE = xconstants.Element("VUTIL") != null ? Convert.ToDouble(xconstants.Element("VUTIL").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_PMG_SLOPE = xconstants.Element("VPMG") != null ? Convert.ToDouble(xconstants.Element("VPMG").Value, CultureInfo.InvariantCulture) : 0;
+            _controlData.CurrentDVR.CAL_VBC_SLOPE = xconstants.Element("Vbc") != null ? Convert.ToDouble(xconstants.Element("Vbc").Value, CultureInfo.InvariantCulture) : 0;
 
             CalibrationChanged(true);
         }

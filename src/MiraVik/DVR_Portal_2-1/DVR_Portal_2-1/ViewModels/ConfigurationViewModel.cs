@@ -163,7 +163,7 @@ namespace DVR_Portal_2_0.ViewModels
         public UInt16 CFG_PS_ACTIVE
         {
             get { return (UInt16)(_dvr.CFG_PS_ACTIVE + 1); }
-            set { _dvr.CFG_PS_ACTIVE = (DVR.ActivePreset)Enum.Parse(typeof(DVR.ActivePreset), value.ToString()); }
+            set { _dvr.CFG_PS_ACTIVE = (DVR.ActivePreset)Enum.Parse(typeof(DVR.ActivePreset), (value - 1).ToString()); }
         }
         #endregion
 

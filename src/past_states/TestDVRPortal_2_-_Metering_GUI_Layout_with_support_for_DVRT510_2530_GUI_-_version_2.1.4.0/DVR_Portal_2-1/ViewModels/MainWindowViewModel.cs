@@ -250,7 +250,7 @@ namespace DVR_Portal_2_0.ViewModels
                     }
                 }
             }
-            catch (TimeoutException)
+            catch (Exception ex)
             {
                 _controlData.SynchSema.Set();
                 _controlData.CurrentProtocol.Disconnect();
@@ -260,7 +260,7 @@ namespace DVR_Portal_2_0.ViewModels
                         "No DVR Connection", MessageBoxButton.OK, MessageBoxImage.Error);                }
                 else
                 {
-                    Logger.Error("The DVRPortal failed to received a response from the DVR and forced a disconnect.");
+                    Logger.Error("The DVRPortal failed to received a response from the DVR and forced a disconnect. " + ex.Message);
                 }
                 CommandBar.ConfigureConnectButton(false);
                 _controlData.ConnectingToDVR = false;
