@@ -168,6 +168,12 @@ namespace DVR_Portal_2_0.Tests
 
             var missing = InputFileConverter.ConvertLegacyData(DeviceType.DVR2000EPlus, legacy, "NoSuchSettings.xml");
             Assert.Equal((false, "Could not find the default settings file 'NoSuchSettings.xml'."), (missing.IsSuccess, missing.ErrorMsg));
+
+            // a DVR2500 settings file with the DVR2000 E+ data source left selected holds none of the parameters
+            var wrongSource = InputFileConverter.ConvertLegacyData(DeviceType.DVR2000EPlus, SettingsFile("DVR2500"), DefaultSettings);
+            Assert.False(wrongSource.IsSuccess);
+            Assert.Contains("Please ensure that the selected file matches the selected data source.", wrongSource.ErrorMsg);
+            Assert.Null(wrongSource.XmlData);
         }
     }
 }

@@ -156,6 +156,10 @@ namespace DVR_Portal_2_0.Other
                         }
                     }
                 }
+                if (newParameterValues.Count == 0)
+                {
+                    return (IsSuccess: false, ErrorMsg: "A problem was encountered while processing DVR 1.6.3 setting file.  Please ensure that the selected file matches the selected data source.", XmlData: null);
+                }
             }
             catch (Exception ex)
             {
