@@ -356,12 +356,12 @@ namespace DVR_Portal_2_0.ViewModels
                     try
                     {
                         // write factory settings
-                        byte[,] bufferWriteActivePreset = new byte[2, 2];
-                        bufferWriteActivePreset[0, 1] = 0x04;
+                        byte[,] loadFactorySettingsCommand = new byte[2, 2];
+                        loadFactorySettingsCommand[0, 1] = 0x04;
 
                         StopDVRReading();
 
-                        if (WriteToDVR(_controlData.CurrentDVR.Group0x61XXStartAddress, bufferWriteActivePreset, () => Thread.Sleep(DVR_REFRESH_RATE), true))
+                        if (WriteToDVR(_controlData.CurrentDVR.Group0x61XXStartAddress, loadFactorySettingsCommand, () => Thread.Sleep(DVR_REFRESH_RATE), true))
                         {
                             StatusWindow.StatusMessage = "Reloading the Data From the DVR..." + Environment.NewLine + Environment.NewLine + "Please Wait...";
 

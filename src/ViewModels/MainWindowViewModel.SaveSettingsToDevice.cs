@@ -17,7 +17,7 @@ namespace DVR_Portal_2_0.ViewModels
         {
             // User Parameters
             // Channel settings
-            var ch1 = new byte[,] {{_controlData.CurrentDVR.Group0x51XX[72, 0], _controlData.CurrentDVR.Group0x51XX[72, 1]},
+            var customerTags = new byte[,] {{_controlData.CurrentDVR.Group0x51XX[72, 0], _controlData.CurrentDVR.Group0x51XX[72, 1]},
                 {_controlData.CurrentDVR.Group0x51XX[73, 0], _controlData.CurrentDVR.Group0x51XX[73, 1]},
                 {_controlData.CurrentDVR.Group0x51XX[74, 0], _controlData.CurrentDVR.Group0x51XX[74, 1]},
                 {_controlData.CurrentDVR.Group0x51XX[75, 0], _controlData.CurrentDVR.Group0x51XX[75, 1]},
@@ -36,22 +36,22 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("5148",
                                             System.Globalization.NumberStyles.HexNumber),
-                               ch1,
+                               customerTags,
                                0))
                 return;
 
-            var outPutSettings = new byte[,]{{_controlData.CurrentDVR.Group0x53XX[2, 0], _controlData.CurrentDVR.Group0x53XX[2, 1]},
+            var operatingModes = new byte[,]{{_controlData.CurrentDVR.Group0x53XX[2, 0], _controlData.CurrentDVR.Group0x53XX[2, 1]},
                 {_controlData.CurrentDVR.Group0x53XX[3, 0], _controlData.CurrentDVR.Group0x53XX[3, 1]},
                 {_controlData.CurrentDVR.Group0x53XX[4, 0], _controlData.CurrentDVR.Group0x53XX[4, 1]},
                 {_controlData.CurrentDVR.Group0x53XX[5, 0], _controlData.CurrentDVR.Group0x53XX[5, 1]}};
 
             if (!WriteDataSync(ushort.Parse("5302",
                                             System.Globalization.NumberStyles.HexNumber),
-                               outPutSettings,
+                               operatingModes,
                                0))
                 return;
 
-            var faultSettings = new byte[,] {{_controlData.CurrentDVR.Group0x62XX[0, 0], _controlData.CurrentDVR.Group0x62XX[0, 1]},
+            var avrFcrGains = new byte[,] {{_controlData.CurrentDVR.Group0x62XX[0, 0], _controlData.CurrentDVR.Group0x62XX[0, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[1, 0], _controlData.CurrentDVR.Group0x62XX[1, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[2, 0], _controlData.CurrentDVR.Group0x62XX[2, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[3, 0], _controlData.CurrentDVR.Group0x62XX[3, 1]},
@@ -64,11 +64,11 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("6200",
                                             System.Globalization.NumberStyles.HexNumber),
-                                faultSettings,
+                                avrFcrGains,
                                 0))
                 return;
 
-            var faultSettings2 = new byte[,] {{_controlData.CurrentDVR.Group0x62XX[12, 0], _controlData.CurrentDVR.Group0x62XX[12, 1]},
+            var varGains = new byte[,] {{_controlData.CurrentDVR.Group0x62XX[12, 0], _controlData.CurrentDVR.Group0x62XX[12, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[13, 0], _controlData.CurrentDVR.Group0x62XX[13, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[14, 0], _controlData.CurrentDVR.Group0x62XX[14, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[15, 0], _controlData.CurrentDVR.Group0x62XX[15, 1]},
@@ -77,11 +77,11 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("620C",
                                             System.Globalization.NumberStyles.HexNumber),
-                                faultSettings2,
+                                varGains,
                                 0))
                 return;
 
-            var faultSettings3 = new byte[,] {{_controlData.CurrentDVR.Group0x62XX[18, 0], _controlData.CurrentDVR.Group0x62XX[18, 1]},
+            var pfPlGains = new byte[,] {{_controlData.CurrentDVR.Group0x62XX[18, 0], _controlData.CurrentDVR.Group0x62XX[18, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[19, 0], _controlData.CurrentDVR.Group0x62XX[19, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[20, 0], _controlData.CurrentDVR.Group0x62XX[20, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[21, 0], _controlData.CurrentDVR.Group0x62XX[21, 1]},
@@ -96,21 +96,21 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("6212",
                                             System.Globalization.NumberStyles.HexNumber),
-                                faultSettings3,
+                                pfPlGains,
                                 0))
                 return;
 
-            var accessSettings = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[0, 0], _controlData.CurrentDVR.Group0x54XX[0, 1]},
+            var protectionSettings = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[0, 0], _controlData.CurrentDVR.Group0x54XX[0, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[1, 0], _controlData.CurrentDVR.Group0x54XX[1, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[2, 0], _controlData.CurrentDVR.Group0x54XX[2, 1]}};
 
             if (!WriteDataSync(ushort.Parse("5400",
                                             System.Globalization.NumberStyles.HexNumber),
-                                accessSettings,
+                                protectionSettings,
                                 0))
                 return;
 
-            var accessSettings2 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[4, 0], _controlData.CurrentDVR.Group0x54XX[4, 1]},
+            var protectionSettings2 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[4, 0], _controlData.CurrentDVR.Group0x54XX[4, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[5, 0], _controlData.CurrentDVR.Group0x54XX[5, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[6, 0], _controlData.CurrentDVR.Group0x54XX[6, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[7, 0], _controlData.CurrentDVR.Group0x54XX[7, 1]},
@@ -137,11 +137,11 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("5404",
                                             System.Globalization.NumberStyles.HexNumber),
-                                accessSettings2,
+                                protectionSettings2,
                                 300))
                 return;
 
-            var accessSettings3 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[28, 0], _controlData.CurrentDVR.Group0x54XX[28, 1]},
+            var protectionSettings3 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[28, 0], _controlData.CurrentDVR.Group0x54XX[28, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[29, 0], _controlData.CurrentDVR.Group0x54XX[29, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[30, 0], _controlData.CurrentDVR.Group0x54XX[30, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[31, 0], _controlData.CurrentDVR.Group0x54XX[31, 1]},
@@ -168,11 +168,11 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("541C",
                                             System.Globalization.NumberStyles.HexNumber),
-                               accessSettings3,
+                               protectionSettings3,
                                DVR_REFRESH_RATE))
                 return;
 
-            var accessSettings4 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[52, 0], _controlData.CurrentDVR.Group0x54XX[52, 1]},
+            var protectionSettings4 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[52, 0], _controlData.CurrentDVR.Group0x54XX[52, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[53, 0], _controlData.CurrentDVR.Group0x54XX[53, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[54, 0], _controlData.CurrentDVR.Group0x54XX[54, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[55, 0], _controlData.CurrentDVR.Group0x54XX[55, 1]},
@@ -206,11 +206,11 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("5434",
                                             System.Globalization.NumberStyles.HexNumber),
-                                accessSettings4,
+                                protectionSettings4,
                                 DVR_REFRESH_RATE))
                 return;
 
-            var accessSettings5 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[83, 0], _controlData.CurrentDVR.Group0x54XX[83, 1]},
+            var protectionSettings5 = new byte[,] {{_controlData.CurrentDVR.Group0x54XX[83, 0], _controlData.CurrentDVR.Group0x54XX[83, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[84, 0], _controlData.CurrentDVR.Group0x54XX[84, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[85, 0], _controlData.CurrentDVR.Group0x54XX[85, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[86, 0], _controlData.CurrentDVR.Group0x54XX[86, 1]},
@@ -242,19 +242,19 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("5453",
                                             System.Globalization.NumberStyles.HexNumber),
-                                accessSettings5,
+                                protectionSettings5,
                                 300))
                 return;
             
-            var motorAccessSettings = new byte[,] {{_controlData.CurrentDVR.Group0x63XX[0, 0], _controlData.CurrentDVR.Group0x63XX[0, 1]}};
+            var polarities = new byte[,] {{_controlData.CurrentDVR.Group0x63XX[0, 0], _controlData.CurrentDVR.Group0x63XX[0, 1]}};
 
             if (!WriteDataSync(ushort.Parse("6300",
                                             System.Globalization.NumberStyles.HexNumber),
-                                motorAccessSettings,
+                                polarities,
                                 0))
                 return;
 
-            var motorAccess = new byte[,] {{_controlData.CurrentDVR.Group0x63XX[3, 0], _controlData.CurrentDVR.Group0x63XX[3, 1]},
+            var configurationSettings = new byte[,] {{_controlData.CurrentDVR.Group0x63XX[3, 0], _controlData.CurrentDVR.Group0x63XX[3, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[4, 0], _controlData.CurrentDVR.Group0x63XX[4, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[5, 0], _controlData.CurrentDVR.Group0x63XX[5, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[6, 0], _controlData.CurrentDVR.Group0x63XX[6, 1]},
@@ -267,11 +267,11 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("6303",
                                             System.Globalization.NumberStyles.HexNumber),
-                                motorAccess,
+                                configurationSettings,
                                 300))
                 return;
 
-            var motorAccess2 = new byte[,] {{_controlData.CurrentDVR.Group0x63XX[13, 0], _controlData.CurrentDVR.Group0x63XX[13, 1]},
+            var configurationSettings2 = new byte[,] {{_controlData.CurrentDVR.Group0x63XX[13, 0], _controlData.CurrentDVR.Group0x63XX[13, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[14, 0], _controlData.CurrentDVR.Group0x63XX[14, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[15, 0], _controlData.CurrentDVR.Group0x63XX[15, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[16, 0], _controlData.CurrentDVR.Group0x63XX[16, 1]},
@@ -292,30 +292,30 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("630D",
                                             System.Globalization.NumberStyles.HexNumber),
-                                motorAccess2,
+                                configurationSettings2,
                                 0))
                 return;
 
-            var imo = new byte[,] {{_controlData.CurrentDVR.Group0x70XX[0, 0], _controlData.CurrentDVR.Group0x70XX[0, 1]},
+            var lossOfSensingLevels = new byte[,] {{_controlData.CurrentDVR.Group0x70XX[0, 0], _controlData.CurrentDVR.Group0x70XX[0, 1]},
                 {_controlData.CurrentDVR.Group0x70XX[1, 0], _controlData.CurrentDVR.Group0x70XX[1, 1]}};
 
             if (!WriteDataSync(ushort.Parse("7000",
                                             System.Globalization.NumberStyles.HexNumber),
-                                imo,
+                                lossOfSensingLevels,
                                 0))
                 return;
             
-            var imo2 = new byte[,] {{_controlData.CurrentDVR.Group0x70XX[13, 0], _controlData.CurrentDVR.Group0x70XX[13, 1]},
+            var batteryAndAuxLevels = new byte[,] {{_controlData.CurrentDVR.Group0x70XX[13, 0], _controlData.CurrentDVR.Group0x70XX[13, 1]},
                 {_controlData.CurrentDVR.Group0x70XX[14, 0], _controlData.CurrentDVR.Group0x70XX[14, 1]},
                 {_controlData.CurrentDVR.Group0x70XX[15, 0], _controlData.CurrentDVR.Group0x70XX[15, 1]}};
 
             if (!WriteDataSync(ushort.Parse("700D",
                                             System.Globalization.NumberStyles.HexNumber),
-                                imo2,
+                                batteryAndAuxLevels,
                                 300))
                 return;
 
-            var outputs = new byte[,] {{_controlData.CurrentDVR.Group0x60XX[0, 0], _controlData.CurrentDVR.Group0x60XX[0, 1]},
+            var canSettings = new byte[,] {{_controlData.CurrentDVR.Group0x60XX[0, 0], _controlData.CurrentDVR.Group0x60XX[0, 1]},
                 {_controlData.CurrentDVR.Group0x60XX[1, 0], _controlData.CurrentDVR.Group0x60XX[1, 1]},
                 {_controlData.CurrentDVR.Group0x60XX[2, 0], _controlData.CurrentDVR.Group0x60XX[2, 1]},
                 {_controlData.CurrentDVR.Group0x60XX[3, 0], _controlData.CurrentDVR.Group0x60XX[3, 1]},
@@ -347,7 +347,7 @@ namespace DVR_Portal_2_0.ViewModels
 
             if (!WriteDataSync(ushort.Parse("6000",
                                             System.Globalization.NumberStyles.HexNumber),
-                                outputs,
+                                canSettings,
                                 0))
                 return;
             

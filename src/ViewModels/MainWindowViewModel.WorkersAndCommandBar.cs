@@ -26,9 +26,9 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 _controlData.CurrentProtocol.Write(registerAddress, data);
             }
-            catch (Exception exep)
+            catch (Exception ex)
             {
-                Logger.Error("An error was encountered while writing data to DVR. Error: " + exep.Message);
+                Logger.Error("An error was encountered while writing data to DVR. Error: " + ex.Message);
                 return false;
             }
             finally
@@ -84,10 +84,10 @@ namespace DVR_Portal_2_0.ViewModels
         #region Event Handlers
         void StartDVRReading_DoWork(object sender, DoWorkEventArgs e)
         {
-            ThreadControlData worker = (ThreadControlData)e.Argument;
+            ThreadControlData data = (ThreadControlData)e.Argument;
             int timeCounter = 0;
 
-            if (ReadDVR.CancellationPending || worker.StopReading)
+            if (ReadDVR.CancellationPending || data.StopReading)
             {
                 e.Cancel = true;
                 return;
@@ -95,23 +95,23 @@ namespace DVR_Portal_2_0.ViewModels
 
             while (ReadDVR.IsBusy)
             {
-                Thread.Sleep(worker.DVRThreadIsBusyWaitTime);
-                timeCounter += worker.DVRThreadIsBusyWaitTime;
+                Thread.Sleep(data.DVRThreadIsBusyWaitTime);
+                timeCounter += data.DVRThreadIsBusyWaitTime;
 
-                if (timeCounter > worker.DVRRegistersReadTimeout)
+                if (timeCounter > data.DVRRegistersReadTimeout)
                 {
-                    worker.CurrentProtocol.Disconnect();
+                    data.CurrentProtocol.Disconnect();
                     return;
                 }
             }
 
-            if (!ReadDVR.IsBusy && worker.CurrentProtocol.IsConnected)
+            if (!ReadDVR.IsBusy && data.CurrentProtocol.IsConnected)
             {
-                ReadDVR.RunWorkerAsync(worker);
+                ReadDVR.RunWorkerAsync(data);
             }
             else if (ReadDVR.IsBusy)
             {
-                worker.CurrentProtocol.Disconnect();
+                data.CurrentProtocol.Disconnect();
             }
         }
         void StartDVRReading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
