@@ -59,14 +59,12 @@ namespace DVR_Portal_2_0.ViewModels
                     foreach (var item in presetContainer)
                     {
                         _controlData.CurrentDVR.CFG_PS_ACTIVE = item.Key;
-                        bool result = dvrDataFileParser.Parse(
+                        if (!dvrDataFileParser.Parse(
                             _controlData.CurrentDVR,
                             loadDataToDeviceMetadata.XmlDocument,
                             settingsLimitsDocument,
                             item.Value,
-                            defaultedSettingsList);
-
-                        if (!result)
+                            defaultedSettingsList))
                         {
                             loadingComplete = false;
                             break;
@@ -689,7 +687,7 @@ namespace DVR_Portal_2_0.ViewModels
                             0x5001,
                             1);
 
-                if(data[0,1] == (byte)0)
+                if(data[0,1] == 0)
                 {
                     break;
                 }
@@ -711,7 +709,7 @@ namespace DVR_Portal_2_0.ViewModels
                             0x5000,
                             1);
 
-                if(data[0,1] == (byte)0)
+                if(data[0,1] == 0)
                 {
                     break;
                 }
@@ -800,7 +798,7 @@ namespace DVR_Portal_2_0.ViewModels
 
                     // only update the dvr datetime if it has already been set
                     if (this._controlData.CurrentDVR.RTC_MONTH != 0)
-                        this._eventLogViewModel.DVRDateTime = new DateTime(this._controlData.CurrentDVR.RTC_YEAR + 2000, (int)this._controlData.CurrentDVR.RTC_MONTH, (int)this._controlData.CurrentDVR.RTC_DAY, (int)this._controlData.CurrentDVR.RTC_HOUR, (int)this._controlData.CurrentDVR.RTC_MINUTE, (int)this._controlData.CurrentDVR.RTC_SECOND);
+                        this._eventLogViewModel.DVRDateTime = new DateTime(this._controlData.CurrentDVR.RTC_YEAR + 2000, this._controlData.CurrentDVR.RTC_MONTH, this._controlData.CurrentDVR.RTC_DAY, this._controlData.CurrentDVR.RTC_HOUR, this._controlData.CurrentDVR.RTC_MINUTE, this._controlData.CurrentDVR.RTC_SECOND);
                     else
                         this._eventLogViewModel.DVRDateTime = new DateTime();
                 }
