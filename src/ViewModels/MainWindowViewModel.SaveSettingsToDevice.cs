@@ -16,7 +16,7 @@ namespace DVR_Portal_2_0.ViewModels
         private void SaveSettingsToDevice()
         {
             // User Parameters
-            // Channel settings
+            // Customer tags
             var customerTags = new byte[,] {{_controlData.CurrentDVR.Group0x51XX[72, 0], _controlData.CurrentDVR.Group0x51XX[72, 1]},
                 {_controlData.CurrentDVR.Group0x51XX[73, 0], _controlData.CurrentDVR.Group0x51XX[73, 1]},
                 {_controlData.CurrentDVR.Group0x51XX[74, 0], _controlData.CurrentDVR.Group0x51XX[74, 1]},
