@@ -513,10 +513,10 @@ namespace DVR_Portal_2_0.ViewModels
         {
             if (AuxControlApply != null)
             {
-                StatusEventArgs we = new StatusEventArgs(false);
-                AuxControlApply(this, we);
+                StatusEventArgs status = new StatusEventArgs(false);
+                AuxControlApply(this, status);
 
-                if (we.IsSuccess || _dvr.IsOffline)
+                if (status.IsSuccess || _dvr.IsOffline)
                 {
                     _setPointsNumeric["CFG_AUX_SCALE"] = _dvr.CFG_AUX_SCALE;
                     _setPointsString["CFG_AUX_RANGE"] = CFG_AUX_RANGE;
