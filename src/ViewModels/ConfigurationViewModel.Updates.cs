@@ -105,7 +105,7 @@ namespace DVR_Portal_2_0.ViewModels
             _protectionSettingsNumericUndo["Limits:PROT_EN_LIM_FCL"] = (int)_dvr.PROT_EN_LIM_FCL;
             _protectionSettingsNumericUndo["Limits:PROT_EN_LIM_PL"] = (int)_dvr.PROT_EN_LIM_PL;
             _protectionSettingsNumericUndo["Limits:PROT_LEVEL_LIM_FCL"] = _dvr.PROT_LEVEL_LIM_FCL;
-            _protectionSettingsNumericUndo["Limits:CFG_AVR_RAMP_TIME"] = (double)_dvr.CFG_AVR_RAMP_TIME;
+            _protectionSettingsNumericUndo["Limits:CFG_AVR_RAMP_TIME"] = _dvr.CFG_AVR_RAMP_TIME;
             _protectionSettingsNumericUndo["Limits:CFG_MIN_START_VOLTAGE"] = _dvr.CFG_MIN_START_VOLTAGE;
             _protectionSettingsNumericUndo["Limits:CFG_UTIL_PT_RATIO"] = _dvr.CFG_UTIL_PT_RATIO;
             _protectionSettingsNumericUndo["Limits:CFG_VMATCH_BAND"] = _dvr.CFG_VMATCH_BAND;
@@ -115,30 +115,30 @@ namespace DVR_Portal_2_0.ViewModels
 
         public void UpdateProtectionSettingsThermal()
         {
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA1"] = (double)_dvr.PROT_LEVEL_CA_TPA1;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA2"] = (double)_dvr.PROT_LEVEL_CA_TPA2;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA3"] = (double)_dvr.PROT_LEVEL_CA_TPA3;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA4"] = (double)_dvr.PROT_LEVEL_CA_TPA4;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA5"] = (double)_dvr.PROT_LEVEL_CA_TPA5;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA6"] = (double)_dvr.PROT_LEVEL_CA_TPA6;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA7"] = (double)_dvr.PROT_LEVEL_CA_TPA7;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA8"] = (double)_dvr.PROT_LEVEL_CA_TPA8;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA1"] = (double)_dvr.PROT_TIMER_CA_TPA1;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA2"] = (double)_dvr.PROT_TIMER_CA_TPA2;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA3"] = (double)_dvr.PROT_TIMER_CA_TPA3;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA4"] = (double)_dvr.PROT_TIMER_CA_TPA4;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA5"] = (double)_dvr.PROT_TIMER_CA_TPA5;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA6"] = (double)_dvr.PROT_TIMER_CA_TPA6;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA7"] = (double)_dvr.PROT_TIMER_CA_TPA7;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA8"] = (double)_dvr.PROT_TIMER_CA_TPA8;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA1"] = (double)_dvr.PROT_HYST_CA_TPA1;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA2"] = (double)_dvr.PROT_HYST_CA_TPA2;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA3"] = (double)_dvr.PROT_HYST_CA_TPA3;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA4"] = (double)_dvr.PROT_HYST_CA_TPA4;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA5"] = (double)_dvr.PROT_HYST_CA_TPA5;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA6"] = (double)_dvr.PROT_HYST_CA_TPA6;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA7"] = (double)_dvr.PROT_HYST_CA_TPA7;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA8"] = (double)_dvr.PROT_HYST_CA_TPA8;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA1"] = _dvr.PROT_LEVEL_CA_TPA1;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA2"] = _dvr.PROT_LEVEL_CA_TPA2;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA3"] = _dvr.PROT_LEVEL_CA_TPA3;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA4"] = _dvr.PROT_LEVEL_CA_TPA4;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA5"] = _dvr.PROT_LEVEL_CA_TPA5;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA6"] = _dvr.PROT_LEVEL_CA_TPA6;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA7"] = _dvr.PROT_LEVEL_CA_TPA7;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CA_TPA8"] = _dvr.PROT_LEVEL_CA_TPA8;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA1"] = _dvr.PROT_TIMER_CA_TPA1;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA2"] = _dvr.PROT_TIMER_CA_TPA2;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA3"] = _dvr.PROT_TIMER_CA_TPA3;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA4"] = _dvr.PROT_TIMER_CA_TPA4;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA5"] = _dvr.PROT_TIMER_CA_TPA5;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA6"] = _dvr.PROT_TIMER_CA_TPA6;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA7"] = _dvr.PROT_TIMER_CA_TPA7;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CA_TPA8"] = _dvr.PROT_TIMER_CA_TPA8;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA1"] = _dvr.PROT_HYST_CA_TPA1;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA2"] = _dvr.PROT_HYST_CA_TPA2;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA3"] = _dvr.PROT_HYST_CA_TPA3;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA4"] = _dvr.PROT_HYST_CA_TPA4;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA5"] = _dvr.PROT_HYST_CA_TPA5;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA6"] = _dvr.PROT_HYST_CA_TPA6;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA7"] = _dvr.PROT_HYST_CA_TPA7;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CA_TPA8"] = _dvr.PROT_HYST_CA_TPA8;
 
             _protectionSettingsStringsUndo["Thermal:PROT_LABEL_1"] = _dvr.PROT_LABEL_1;
             _protectionSettingsStringsUndo["Thermal:PROT_LABEL_2"] = _dvr.PROT_LABEL_2;
@@ -149,30 +149,30 @@ namespace DVR_Portal_2_0.ViewModels
             _protectionSettingsStringsUndo["Thermal:PROT_LABEL_7"] = _dvr.PROT_LABEL_7;
             _protectionSettingsStringsUndo["Thermal:PROT_LABEL_8"] = _dvr.PROT_LABEL_8;
 
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT1"] = (double)_dvr.PROT_LEVEL_CS_OT1;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT2"] = (double)_dvr.PROT_LEVEL_CS_OT2;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT3"] = (double)_dvr.PROT_LEVEL_CS_OT3;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT4"] = (double)_dvr.PROT_LEVEL_CS_OT4;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT5"] = (double)_dvr.PROT_LEVEL_CS_OT5;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT6"] = (double)_dvr.PROT_LEVEL_CS_OT6;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT7"] = (double)_dvr.PROT_LEVEL_CS_OT7;
-            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT8"] = (double)_dvr.PROT_LEVEL_CS_OT8;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT1"] = (double)_dvr.PROT_TIMER_CS_OT1;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT2"] = (double)_dvr.PROT_TIMER_CS_OT2;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT3"] = (double)_dvr.PROT_TIMER_CS_OT3;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT4"] = (double)_dvr.PROT_TIMER_CS_OT4;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT5"] = (double)_dvr.PROT_TIMER_CS_OT5;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT6"] = (double)_dvr.PROT_TIMER_CS_OT6;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT7"] = (double)_dvr.PROT_TIMER_CS_OT7;
-            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT8"] = (double)_dvr.PROT_TIMER_CS_OT8;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT1"] = (double)_dvr.PROT_HYST_CS_OT1;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT2"] = (double)_dvr.PROT_HYST_CS_OT2;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT3"] = (double)_dvr.PROT_HYST_CS_OT3;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT4"] = (double)_dvr.PROT_HYST_CS_OT4;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT5"] = (double)_dvr.PROT_HYST_CS_OT5;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT6"] = (double)_dvr.PROT_HYST_CS_OT6;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT7"] = (double)_dvr.PROT_HYST_CS_OT7;
-            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT8"] = (double)_dvr.PROT_HYST_CS_OT8;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT1"] = _dvr.PROT_LEVEL_CS_OT1;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT2"] = _dvr.PROT_LEVEL_CS_OT2;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT3"] = _dvr.PROT_LEVEL_CS_OT3;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT4"] = _dvr.PROT_LEVEL_CS_OT4;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT5"] = _dvr.PROT_LEVEL_CS_OT5;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT6"] = _dvr.PROT_LEVEL_CS_OT6;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT7"] = _dvr.PROT_LEVEL_CS_OT7;
+            _protectionSettingsNumericUndo["Thermal:PROT_LEVEL_CS_OT8"] = _dvr.PROT_LEVEL_CS_OT8;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT1"] = _dvr.PROT_TIMER_CS_OT1;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT2"] = _dvr.PROT_TIMER_CS_OT2;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT3"] = _dvr.PROT_TIMER_CS_OT3;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT4"] = _dvr.PROT_TIMER_CS_OT4;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT5"] = _dvr.PROT_TIMER_CS_OT5;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT6"] = _dvr.PROT_TIMER_CS_OT6;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT7"] = _dvr.PROT_TIMER_CS_OT7;
+            _protectionSettingsNumericUndo["Thermal:PROT_TIMER_CS_OT8"] = _dvr.PROT_TIMER_CS_OT8;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT1"] = _dvr.PROT_HYST_CS_OT1;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT2"] = _dvr.PROT_HYST_CS_OT2;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT3"] = _dvr.PROT_HYST_CS_OT3;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT4"] = _dvr.PROT_HYST_CS_OT4;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT5"] = _dvr.PROT_HYST_CS_OT5;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT6"] = _dvr.PROT_HYST_CS_OT6;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT7"] = _dvr.PROT_HYST_CS_OT7;
+            _protectionSettingsNumericUndo["Thermal:PROT_HYST_CS_OT8"] = _dvr.PROT_HYST_CS_OT8;
 
             _protectionSettingsNumericUndo["Thermal:RTD1PreAlarmIsEnabled"] = RTD1PreAlarmIsEnabled ? 1 : 0;
             _protectionSettingsNumericUndo["Thermal:RTD2PreAlarmIsEnabled"] = RTD2PreAlarmIsEnabled ? 1 : 0;
@@ -231,7 +231,7 @@ namespace DVR_Portal_2_0.ViewModels
             _advancedConfiguration["CFG_RUN_COUT"] = _dvr.CFG_RUN_COUT;
             _advancedConfiguration["CFG_IDLE_CUTIN"] = _dvr.CFG_IDLE_CUTIN;
             _advancedConfiguration["CFG_IDLE_COUT"] = _dvr.CFG_IDLE_COUT;
-            _advancedConfiguration["CFG_GEN_POLES"] = (double)_dvr.CFG_GEN_POLES;
+            _advancedConfiguration["CFG_GEN_POLES"] = _dvr.CFG_GEN_POLES;
             GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(new Messages.PropertyChangedMessage() { Name = "GenPolesChanged", Value = _dvr.CFG_GEN_POLES });
         }
 
