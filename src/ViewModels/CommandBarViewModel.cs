@@ -11,7 +11,7 @@ namespace DVR_Portal_2_0.ViewModels
     public class CommandBarViewModel : ViewModelBase
     {
         private ProtocolViewModel _protocol;
-        private bool _offlineModeVisibile;
+        private bool _offlineModeVisible;
 
         private readonly System.Windows.Forms.Timer _offlineTextTimer;
         private const int OFFLINE_DISPLAY_ON = 3000;
@@ -199,13 +199,13 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 if (_dvr.IsOffline)
                 {
-                    if (_offlineModeVisibile)
+                    if (_offlineModeVisible)
                         return Visibility.Visible;
 
                     return Visibility.Hidden;
                 }
 
-                _offlineModeVisibile = false;
+                _offlineModeVisible = false;
                 return Visibility.Hidden;
             }
         }
@@ -229,13 +229,13 @@ namespace DVR_Portal_2_0.ViewModels
 
         private void _offlineTextTimer_Tick(object sender, EventArgs e)
         {
-            if (_offlineModeVisibile)
+            if (_offlineModeVisible)
                 _offlineTextTimer.Interval = OFFLINE_DISPLAY_OFF;
             else
                 _offlineTextTimer.Interval = OFFLINE_DISPLAY_ON;
 
             _offlineTextTimer.Start();
-            _offlineModeVisibile = !_offlineModeVisibile;
+            _offlineModeVisible = !_offlineModeVisible;
 
             OnPropertyChanged("indicatorOfflineModeVisible");
         }
@@ -339,7 +339,7 @@ namespace DVR_Portal_2_0.ViewModels
                         _offlineTextTimer.Stop();
                     else
                     {
-                        _offlineModeVisibile = true;
+                        _offlineModeVisible = true;
                         _offlineTextTimer.Interval = OFFLINE_DISPLAY_ON;
                         _offlineTextTimer.Start();
                     }
@@ -393,7 +393,7 @@ namespace DVR_Portal_2_0.ViewModels
                     if (_protocol.IsConnected)
                     {
                         ConfigureConnectButton(false);
-                        _offlineModeVisibile = false;
+                        _offlineModeVisible = false;
                         OnPropertyChanged("indicatorOfflineModeVisible");
                     }
                     Connect(this, EventArgs.Empty);

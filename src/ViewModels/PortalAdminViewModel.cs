@@ -125,9 +125,9 @@ namespace DVR_Portal_2_0.ViewModels
         /// <summary>
         /// Constructor to create a ViewModel that uses the provided Parent Window and a CommViewModel
         /// </summary>
-        public PortalAdminViewModel(Window parentWidow, CommViewModel commViewModel, Models.DVR dvr) : this()
+        public PortalAdminViewModel(Window parentWindow, CommViewModel commViewModel, Models.DVR dvr) : this()
         {
-            _parentWindow = parentWidow;
+            _parentWindow = parentWindow;
             _commViewModel = commViewModel;
             _commPortSetupWindowFactory = new CommPortSetupWindowFactory();
             _usersManagerWindowFactory = new UsersManagerWindowFactory();
