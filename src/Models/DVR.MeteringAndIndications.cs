@@ -9,17 +9,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x55XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x55XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x55XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x55XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x55XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x55XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x55XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
             
             set
@@ -52,17 +52,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x60XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x60XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x60XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x60XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x60XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x60XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x60XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set
@@ -95,17 +95,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x61XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x61XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x61XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x61XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x61XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x61XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x61XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set
@@ -138,17 +138,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x62XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x62XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x62XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x62XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x62XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x62XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x62XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set
@@ -181,17 +181,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x63XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x63XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x63XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x63XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x63XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x63XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x63XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set
@@ -224,17 +224,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x70XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x70XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x70XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x70XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x70XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x70XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x70XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set
@@ -267,17 +267,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x71XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x71XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x71XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x71XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x71XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x71XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x71XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set
@@ -310,17 +310,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x72XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x72XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x72XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x72XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x72XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x72XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x72XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set
@@ -353,17 +353,17 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                byte[,] u = new byte[_Group0x73XX.Length / 8, 2];
+                byte[,] returnArray = new byte[_Group0x73XX.Length / 8, 2];
 
                 // Convert 3D array into 2D array based on active preset
 
                 for (int i = 0; i < (_Group0x73XX.Length / 8); i++)
                 {
-                    u[i, 0] = _Group0x73XX[(int)CFG_PS_ACTIVE, i, 0];
-                    u[i, 1] = _Group0x73XX[(int)CFG_PS_ACTIVE, i, 1];
+                    returnArray[i, 0] = _Group0x73XX[(int)CFG_PS_ACTIVE, i, 0];
+                    returnArray[i, 1] = _Group0x73XX[(int)CFG_PS_ACTIVE, i, 1];
                 }
 
-                return u;
+                return returnArray;
             }
 
             set

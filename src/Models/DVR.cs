@@ -275,8 +275,8 @@ namespace DVR_Portal_2_0.Models
         {
 
             UInt16 value = (UInt16)((groupArray[addressToGet, 0] << 8) + groupArray[addressToGet, 1]);
-            uint x = 0xFFFFu >> (16 - numberOfBitsToGet);
-            return (byte)((value >> (bitPositionToGet - numberOfBitsToGet + 1)) & x);
+            uint mask = 0xFFFFu >> (16 - numberOfBitsToGet);
+            return (byte)((value >> (bitPositionToGet - numberOfBitsToGet + 1)) & mask);
         }
 
         protected static void SetBitField(byte[,] groupArray, ushort addressToUpdate, ushort bitPositionToUpdate, ushort newBitValue, ushort numberOfBitsToUpdate = 1)
@@ -284,19 +284,19 @@ namespace DVR_Portal_2_0.Models
 
             // 0000 0000 0000 0000
             UInt16 valueTemp = 0;
-            UInt16 value = 0;
+            UInt16 mask = 0;
 
             // create mask to isolate to bits of concern from the register
             for (int lI = 0; lI < numberOfBitsToUpdate; lI++)
             {
-                value = (UInt16)(value | (UInt16)(Math.Pow(2, bitPositionToUpdate - lI)));
+                mask = (UInt16)(mask | (UInt16)(Math.Pow(2, bitPositionToUpdate - lI)));
 
 
             }
-            value = (UInt16)(value ^ 0xFFFF);
+            mask = (UInt16)(mask ^ 0xFFFF);
 
             newBitValue = (UInt16)(newBitValue << bitPositionToUpdate - numberOfBitsToUpdate + 1);
-            valueTemp = (UInt16)(((groupArray[addressToUpdate, 0] << 8) + (groupArray[addressToUpdate, 1])) & value | newBitValue);
+            valueTemp = (UInt16)(((groupArray[addressToUpdate, 0] << 8) + (groupArray[addressToUpdate, 1])) & mask | newBitValue);
             groupArray[addressToUpdate, 0] = (byte)((valueTemp >> 8) & 0xFF);
             groupArray[addressToUpdate, 1] = (byte)(valueTemp & 0xFF);
 
@@ -307,8 +307,8 @@ namespace DVR_Portal_2_0.Models
         {
 
             UInt16 value = (UInt16)((groupArray[(int)CFG_PS_ACTIVE, addressToGet, 0] << 8) + groupArray[(int)CFG_PS_ACTIVE, addressToGet, 1]);
-            uint x = 0xFFFFu >> (16 - numberOfBitsToGet);
-            return (byte)((value >> (bitPositionToGet - numberOfBitsToGet + 1)) & x);
+            uint mask = 0xFFFFu >> (16 - numberOfBitsToGet);
+            return (byte)((value >> (bitPositionToGet - numberOfBitsToGet + 1)) & mask);
         }
 
         protected void SetBitField(byte[,,] groupArray, ushort addressToUpdate, ushort bitPositionToUpdate, ushort newBitValue, ushort numberOfBitsToUpdate = 1)
@@ -316,19 +316,19 @@ namespace DVR_Portal_2_0.Models
 
             // 0000 0000 0000 0000
             UInt16 valueTemp = 0;
-            UInt16 value = 0;
+            UInt16 mask = 0;
 
             // create mask to isolate the bits of concern from the register
             for (int lI = 0; lI < numberOfBitsToUpdate; lI++)
             {
-                value = (UInt16)(value | (UInt16)(Math.Pow(2, bitPositionToUpdate - lI)));
+                mask = (UInt16)(mask | (UInt16)(Math.Pow(2, bitPositionToUpdate - lI)));
 
 
             }
-            value = (UInt16)(value ^ 0xFFFF);
+            mask = (UInt16)(mask ^ 0xFFFF);
 
             newBitValue = (UInt16)(newBitValue << bitPositionToUpdate - numberOfBitsToUpdate + 1);
-            valueTemp = (UInt16)(((groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 0] << 8) + (groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 1])) & value | newBitValue);
+            valueTemp = (UInt16)(((groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 0] << 8) + (groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 1])) & mask | newBitValue);
             groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 0] = (byte)((valueTemp >> 8) & 0xFF);
             groupArray[(int)CFG_PS_ACTIVE, addressToUpdate, 1] = (byte)(valueTemp & 0xFF);
 
