@@ -124,23 +124,23 @@ namespace DVR_Portal_2_0.Models
         /// <summary>
         /// EVENT_DATA_00
         /// </summary>
-        public double EVENT_DATA_00 => (double)(((_Group0x80XX[11, 0] << 8) + _Group0x80XX[11, 1]) * 0.1d);
+        public double EVENT_DATA_00 => ((_Group0x80XX[11, 0] << 8) + _Group0x80XX[11, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_01
         /// </summary>
-        public double EVENT_DATA_01 => (double)(((_Group0x80XX[12, 0] << 8) + _Group0x80XX[12, 1]) * 0.1d);
+        public double EVENT_DATA_01 => ((_Group0x80XX[12, 0] << 8) + _Group0x80XX[12, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_02
         /// </summary>
-        public double EVENT_DATA_02 => (double)(((_Group0x80XX[13, 0] << 8) + _Group0x80XX[13, 1]) * 0.1d);
+        public double EVENT_DATA_02 => ((_Group0x80XX[13, 0] << 8) + _Group0x80XX[13, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_03
         /// </summary>
-        public double EVENT_DATA_03 => (double)(((_Group0x80XX[14, 0] << 8) + _Group0x80XX[14, 1]) * 0.1d);
+        public double EVENT_DATA_03 => ((_Group0x80XX[14, 0] << 8) + _Group0x80XX[14, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_04
         /// </summary>
-        public double EVENT_DATA_04 => (double)(((_Group0x80XX[15, 0] << 8) + _Group0x80XX[15, 1]) * 0.001d);
+        public double EVENT_DATA_04 => ((_Group0x80XX[15, 0] << 8) + _Group0x80XX[15, 1]) * 0.001d;
         /// <summary>
         /// EVENT_DATA_05
         /// </summary>
@@ -148,7 +148,7 @@ namespace DVR_Portal_2_0.Models
         /// <summary>
         /// EVENT_DATA_06
         /// </summary>
-        public double EVENT_DATA_06 => (double)(((_Group0x80XX[17, 0] << 8) + _Group0x80XX[17, 1]) * 0.001d);
+        public double EVENT_DATA_06 => ((_Group0x80XX[17, 0] << 8) + _Group0x80XX[17, 1]) * 0.001d;
         /// <summary>
         /// EVENT_DATA_07
         /// </summary>
@@ -188,7 +188,7 @@ namespace DVR_Portal_2_0.Models
         /// <summary>
         /// EVENT_DATA_16
         /// </summary>
-        public double EVENT_DATA_16 => (double)(((_Group0x80XX[27, 0] << 8) + _Group0x80XX[27, 1]) * 0.01d);
+        public double EVENT_DATA_16 => ((_Group0x80XX[27, 0] << 8) + _Group0x80XX[27, 1]) * 0.01d;
         /// <summary>
         /// EVENT_DATA_17
         /// </summary>
@@ -196,15 +196,15 @@ namespace DVR_Portal_2_0.Models
         /// <summary>
         /// EVENT_DATA_18
         /// </summary>
-        public double EVENT_DATA_18 => (double)(((_Group0x80XX[29, 0] << 8) + _Group0x80XX[29, 1]) * 0.1d);
+        public double EVENT_DATA_18 => ((_Group0x80XX[29, 0] << 8) + _Group0x80XX[29, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_19
         /// </summary>
-        public double EVENT_DATA_19 => (double)(((_Group0x80XX[30, 0] << 8) + _Group0x80XX[30, 1]) * 0.1d);
+        public double EVENT_DATA_19 => ((_Group0x80XX[30, 0] << 8) + _Group0x80XX[30, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_20
         /// </summary>
-        public double EVENT_DATA_20 => (double)(((_Group0x80XX[31, 0] << 8) + _Group0x80XX[31, 1]) * 0.001d);
+        public double EVENT_DATA_20 => ((_Group0x80XX[31, 0] << 8) + _Group0x80XX[31, 1]) * 0.001d;
         /// <summary>
         /// EVENT_DATA_21
         /// </summary>
@@ -212,23 +212,23 @@ namespace DVR_Portal_2_0.Models
         /// <summary>
         /// EVENT_DATA_22
         /// </summary>
-        public double EVENT_DATA_22 => (double)(((_Group0x80XX[33, 0] << 8) + _Group0x80XX[33, 1]) * 0.1d);
+        public double EVENT_DATA_22 => ((_Group0x80XX[33, 0] << 8) + _Group0x80XX[33, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_23
         /// </summary>
-        public double EVENT_DATA_23 => (double)(((_Group0x80XX[34, 0] << 8) + _Group0x80XX[34, 1]) * 0.01d);
+        public double EVENT_DATA_23 => ((_Group0x80XX[34, 0] << 8) + _Group0x80XX[34, 1]) * 0.01d;
         /// <summary>
         /// EVENT_DATA_24
         /// </summary>
-        public double EVENT_DATA_24 => (double)(((_Group0x80XX[35, 0] << 8) + _Group0x80XX[35, 1]) * 0.1d);
+        public double EVENT_DATA_24 => ((_Group0x80XX[35, 0] << 8) + _Group0x80XX[35, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_25
         /// </summary>
-        public double EVENT_DATA_25 => (double)(((_Group0x80XX[36, 0] << 8) + _Group0x80XX[36, 1]) * 0.01d);
+        public double EVENT_DATA_25 => ((_Group0x80XX[36, 0] << 8) + _Group0x80XX[36, 1]) * 0.01d;
         /// <summary>
         /// EVENT_DATA_26
         /// </summary>
-        public double EVENT_DATA_26 => (double)(((_Group0x80XX[37, 0] << 8) + _Group0x80XX[37, 1]) * 0.1d);
+        public double EVENT_DATA_26 => ((_Group0x80XX[37, 0] << 8) + _Group0x80XX[37, 1]) * 0.1d;
         /// <summary>
         /// EVENT_DATA_27
         /// </summary>

@@ -150,7 +150,7 @@ namespace DVR_Portal_2_0.Models
         public Double CFG_SIM_PF_SP
         {
             // Values appear to be real as X.XXX
-            get { return (Double)(((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 1])) * 0.001); }
+            get { return ((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 1])) * 0.001; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 2, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
@@ -160,7 +160,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_AVR_SP
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 3, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 3, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 3, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -170,7 +170,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_FCR_SP
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 1])) * 0.001); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 1])) * 0.001; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 4, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
@@ -180,7 +180,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_VAR_SP
         {
-            get { return (Double)((((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 1]))) * 0.1); }
+            get { return (((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 1]))) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 5, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -192,7 +192,7 @@ namespace DVR_Portal_2_0.Models
         {
             // Values appear to be real as X.XXX
 
-            get { return (Double)((((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 1]))) * 0.001); }
+            get { return (((Int16)((_Group0x63XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 1]))) * 0.001; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 6, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
@@ -202,7 +202,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_EXT_CONT_MAX
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 7, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -222,7 +222,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_EXT_CONT_RAMP
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 9, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -241,7 +241,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_PT_RATIO
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 11, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 1])) * 0.01); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 11, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 1])) * 0.01; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 11, 0] = (byte)(((Int32)Math.Round(value * 100) >> 8) & 0xFF);
@@ -251,7 +251,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_CT_RATIO
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 12, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -261,7 +261,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_UTIL_PT_RATIO
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 13, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 1])) * 0.01); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 13, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 1])) * 0.01; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 13, 0] = (byte)(((Int32)Math.Round(value * 100) >> 8) & 0xFF);
@@ -271,7 +271,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_MIN_START_VOLTAGE
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 14, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 14, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 14, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -281,7 +281,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_UF_SLOPE
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 15, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 1])) * 0.01); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 15, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 1])) * 0.01; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 15, 0] = (byte)(((Int32)Math.Round(value * 100) >> 8) & 0xFF);
@@ -301,7 +301,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_DROOP_PERCENT
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 17, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 17, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 17, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
@@ -321,7 +321,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_AUX_SCALE
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 19, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 19, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 19, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -331,7 +331,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_SS_CUTIN
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 20, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 20, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 20, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -341,7 +341,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_RUN_COUT
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 21, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 21, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 21, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -351,7 +351,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_RATED_KW
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 22, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 22, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 22, 0] = (byte)(((Int32)Math.Round(value * 10) >> 8) & 0xFF);
@@ -361,7 +361,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_RATED_PF
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 23, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 1])) * 0.001); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 23, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 1])) * 0.001; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 23, 0] = (byte)(((Int32)Math.Round(value * 1000) >> 8) & 0xFF);
@@ -381,7 +381,7 @@ namespace DVR_Portal_2_0.Models
 
         public Int32 CFG_GEN_POLES
         {
-            get { return (Int32)(((_Group0x63XX[(int)CFG_PS_ACTIVE, 25, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 25, 1])); }
+            get { return ((_Group0x63XX[(int)CFG_PS_ACTIVE, 25, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 25, 1]); }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 25, 0] = (byte)((value >> 8) & 0xFF);
@@ -391,7 +391,7 @@ namespace DVR_Portal_2_0.Models
 
         public Int32 CFG_PMG_POLES
         {
-            get { return (Int32)(((_Group0x63XX[(int)CFG_PS_ACTIVE, 26, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 26, 1])); }
+            get { return ((_Group0x63XX[(int)CFG_PS_ACTIVE, 26, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 26, 1]); }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 26, 0] = (byte)((value >> 8) & 0xFF);
@@ -401,7 +401,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_IDLE_CUTIN
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 27, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 27, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 27, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
@@ -411,7 +411,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double CFG_IDLE_COUT
         {
-            get { return (Double)((((_Group0x63XX[(int)CFG_PS_ACTIVE, 28, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 1])) * 0.1); }
+            get { return (((_Group0x63XX[(int)CFG_PS_ACTIVE, 28, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 1])) * 0.1; }
             set
             {
                 _Group0x63XX[(int)CFG_PS_ACTIVE, 28, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
@@ -434,7 +434,7 @@ namespace DVR_Portal_2_0.Models
         #region Group 0x70
         public Double PROT_LEVEL_NCS_LOS_AVR1
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 0, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 1])) * 0.1); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 0, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 1])) * 0.1; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 0, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
@@ -444,7 +444,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_LOS_AVR3
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 1, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 1])) * 0.1); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 1, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 1])) * 0.1; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 1, 0] = (byte)((((UInt16)Math.Round(value * 10)) >> 8) & 0xFF);
@@ -474,7 +474,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_ST01_LO
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 1])) * 0.01); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 1])) * 0.01; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 4, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
@@ -484,7 +484,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_ST01_HI
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 1])) * 0.01); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 1])) * 0.01; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 5, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
@@ -494,7 +494,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_ST02_LO
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 1])) * 0.01); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 1])) * 0.01; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 6, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
@@ -504,7 +504,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_ST02_HI
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 1])) * 0.01); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 1])) * 0.01; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 7, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
@@ -514,7 +514,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_ST03_LO
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 8, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 1])) * 0.01); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 8, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 1])) * 0.01; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 8, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
@@ -524,7 +524,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_ST03_HI
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 1])) * 0.01); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 1])) * 0.01; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 9, 0] = (byte)((((UInt16)Math.Round(value * 100)) >> 8) & 0xFF);
@@ -534,7 +534,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCS_ST06
         {
-            get { return (Double)((((_Group0x70XX[(int)CFG_PS_ACTIVE, 10, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 1])) * 0.001); }
+            get { return (((_Group0x70XX[(int)CFG_PS_ACTIVE, 10, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 1])) * 0.001; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 10, 0] = (byte)(((UInt16)Math.Round(value * 1000) >> 8) & 0xFF);
@@ -554,7 +554,7 @@ namespace DVR_Portal_2_0.Models
 
         public Double PROT_LEVEL_NCA_ST08
         {
-            get { return (Double)(((_Group0x70XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 1]) * 0.001); }
+            get { return ((_Group0x70XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 1]) * 0.001; }
             set
             {
                 _Group0x70XX[(int)CFG_PS_ACTIVE, 12, 0] = (byte)(((UInt16)Math.Round(value * 1000) >> 8) & 0xFF);

@@ -604,7 +604,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x11XX[(int)CFG_PS_ACTIVE, 1, 0] << 24) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 1, 1] << 16) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 0, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 0, 1]) * 0.1;
+                return ((_Group0x11XX[(int)CFG_PS_ACTIVE, 1, 0] << 24) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 1, 1] << 16) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 0, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 0, 1]) * 0.1;
             }
         }
 
@@ -620,7 +620,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x11XX[(int)CFG_PS_ACTIVE, 3, 0] << 24) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 3, 1] << 16) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 2, 1]) * 0.1;
+                return ((_Group0x11XX[(int)CFG_PS_ACTIVE, 3, 0] << 24) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 3, 1] << 16) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 2, 1]) * 0.1;
             }
         }
         /// <summary>
@@ -635,7 +635,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x11XX[(int)CFG_PS_ACTIVE, 5, 0] << 24) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 5, 1] << 16) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 4, 1]) * 0.1;
+                return ((_Group0x11XX[(int)CFG_PS_ACTIVE, 5, 0] << 24) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 5, 1] << 16) + (_Group0x11XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 4, 1]) * 0.1;
             }
         }
 
@@ -651,7 +651,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)(short)((_Group0x11XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 6, 1]) * 0.001;
+                return (short)((_Group0x11XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x11XX[(int)CFG_PS_ACTIVE, 6, 1]) * 0.001;
             }
         }
 
@@ -671,7 +671,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 0,0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 0, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 0,0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 0, 1]) * 0.1;
             }
         }
 
@@ -685,7 +685,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 1, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 1, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 1, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 1, 1]) * 0.1;
             }
         }
 
@@ -699,7 +699,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 2, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 2, 1]) * 0.1;
             }
         }
 
@@ -713,7 +713,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 3, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 3, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 3, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 3, 1]) * 0.1;
             }
         }
 
@@ -727,7 +727,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 4, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 4, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 4, 1]) * 0.1;
             }
         }
 
@@ -741,7 +741,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 5, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 5, 1]) * 0.1;
             }
         }
 
@@ -755,7 +755,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 6, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 6, 1]) * 0.1;
             }
         }
 
@@ -772,7 +772,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 7, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 7, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 7, 1]) * 0.1;
             }
         }
 
@@ -786,7 +786,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 9, 1]) * 0.001;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 9, 1]) * 0.001;
             }
         }
 
@@ -800,7 +800,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 11, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 11, 1]) * 0.001;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 11, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 11, 1]) * 0.001;
             }
         }
 
@@ -814,7 +814,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 13, 0] << 24) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 13, 1] << 16) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 12, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 13, 0] << 24) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 13, 1] << 16) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 12, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 12, 1]) * 0.1;
             }
         }
 
@@ -828,7 +828,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 15, 0] << 24) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 15, 1] << 16) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 14, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 14, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 15, 0] << 24) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 15, 1] << 16) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 14, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 14, 1]) * 0.1;
             }
         }
 
@@ -842,7 +842,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x20XX[(int)CFG_PS_ACTIVE, 17, 0] << 24) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 17, 1] << 16) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 16, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 16, 1]) * 0.1;
+                return ((_Group0x20XX[(int)CFG_PS_ACTIVE, 17, 0] << 24) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 17, 1] << 16) + (_Group0x20XX[(int)CFG_PS_ACTIVE, 16, 0] << 8) + _Group0x20XX[(int)CFG_PS_ACTIVE, 16, 1]) * 0.1;
             }
         }
 
@@ -989,7 +989,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x30XX[(int)CFG_PS_ACTIVE, 0, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 0, 1]) * 0.001;
+                return ((_Group0x30XX[(int)CFG_PS_ACTIVE, 0, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 0, 1]) * 0.001;
             }
         }
 
@@ -1002,7 +1002,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x30XX[(int)CFG_PS_ACTIVE, 1, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 1, 1]) * 0.1;
+                return ((_Group0x30XX[(int)CFG_PS_ACTIVE, 1, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 1, 1]) * 0.1;
             }
         }
 
@@ -1015,7 +1015,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)(short)((_Group0x30XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 2, 1]) * 0.001;
+                return (short)((_Group0x30XX[(int)CFG_PS_ACTIVE, 2, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 2, 1]) * 0.001;
             }
         }
 
@@ -1044,7 +1044,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((ushort)((_Group0x30XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 5, 1])) * 0.1;
+                return ((ushort)((_Group0x30XX[(int)CFG_PS_ACTIVE, 5, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 5, 1])) * 0.1;
             }
         }
 
@@ -1057,7 +1057,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((ushort)((_Group0x30XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 6, 1])) * 0.1;
+                return ((ushort)((_Group0x30XX[(int)CFG_PS_ACTIVE, 6, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 6, 1])) * 0.1;
             }
         }
 
@@ -1083,7 +1083,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x30XX[(int)CFG_PS_ACTIVE, 8, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 8, 1]) * 0.01;
+                return ((_Group0x30XX[(int)CFG_PS_ACTIVE, 8, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 8, 1]) * 0.01;
             }
         }
 
@@ -1096,7 +1096,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x30XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 9, 1]) * 0.01;
+                return ((_Group0x30XX[(int)CFG_PS_ACTIVE, 9, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 9, 1]) * 0.01;
             }
         }
 
@@ -1109,7 +1109,7 @@ namespace DVR_Portal_2_0.Models
         {
             get
             {
-                return (double)((_Group0x30XX[(int)CFG_PS_ACTIVE, 10, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 10, 1]) * 0.01;
+                return ((_Group0x30XX[(int)CFG_PS_ACTIVE, 10, 0] << 8) + _Group0x30XX[(int)CFG_PS_ACTIVE, 10, 1]) * 0.01;
             }
         }
 

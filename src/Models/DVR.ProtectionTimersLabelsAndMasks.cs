@@ -171,7 +171,7 @@ namespace DVR_Portal_2_0.Models
         public EnableStatus PROT_EN_CS_VIMB_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 0, 11, 1); } set { SetBitField(_Group0x55XX, 0, 11, (ushort)value, 1); } }
         public EnableStatus PROT_EN_CS_RP_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 0, 10, 1); } set { SetBitField(_Group0x55XX, 0, 10, (ushort)value, 1); } }
 
-        public byte PROT_EN_CS_MASKS { get { return (byte)GetBitField(_Group0x55XX, 0, 7, 8); } set { SetBitField(_Group0x55XX, 0, 7, value, 8); } }
+        public byte PROT_EN_CS_MASKS { get { return GetBitField(_Group0x55XX, 0, 7, 8); } set { SetBitField(_Group0x55XX, 0, 7, value, 8); } }
 
         public EnableStatus PROT_EN_CS_OT1_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 1, 15, 1); } set { SetBitField(_Group0x55XX, 1, 15, (ushort)value, 1); } }
         public EnableStatus PROT_EN_CS_OT2_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 1, 14, 1); } set { SetBitField(_Group0x55XX, 1, 14, (ushort)value, 1); } }
@@ -182,7 +182,7 @@ namespace DVR_Portal_2_0.Models
         public EnableStatus PROT_EN_CS_OT7_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 1, 9, 1); } set { SetBitField(_Group0x55XX, 1, 9, (ushort)value, 1); } }
         public EnableStatus PROT_EN_CS_OT8_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 1, 8, 1); } set { SetBitField(_Group0x55XX, 1, 8, (ushort)value, 1); } }
 
-        public byte PROT_EN_CS_OT_MASK { get { return (byte)GetBitField(_Group0x55XX, 1, 7, 8); } set { SetBitField(_Group0x55XX, 1, 7, value, 8); } }
+        public byte PROT_EN_CS_OT_MASK { get { return GetBitField(_Group0x55XX, 1, 7, 8); } set { SetBitField(_Group0x55XX, 1, 7, value, 8); } }
 
         public EnableStatus PROT_EN_NCS_LOS_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 2, 15, 1); } set { SetBitField(_Group0x55XX, 2, 15, (ushort)value, 1); } }
         public EnableStatus PROT_EN_NCS_PAR_START_MASK { get { return (EnableStatus)GetBitField(_Group0x55XX, 2, 14, 1); } set { SetBitField(_Group0x55XX, 2, 14, (ushort)value, 1); } }

@@ -369,7 +369,7 @@ namespace DVR_Portal_2_0.Models
             int bytePosition = 1;
             foreach (byte b in bytes)
             {
-                groupArray[(int)CFG_PS_ACTIVE, registerPosition, bytePosition] = (byte)b;
+                groupArray[(int)CFG_PS_ACTIVE, registerPosition, bytePosition] = b;
                 bytePosition = (bytePosition == 0) ? 1 : 0;
                 registerPosition = (bytePosition == 1) ? registerPosition + 1 : registerPosition;
             }
@@ -380,7 +380,7 @@ namespace DVR_Portal_2_0.Models
         protected static void GetSignedFixedWords(double value, ref short firstWord, ref short secondWord)
         {
 
-            secondWord = (Int16)(Math.Abs((Math.Log10(Math.Abs((double)value)) - Math.Log10(32767)) / Math.Log10(2)));
+            secondWord = (Int16)(Math.Abs((Math.Log10(Math.Abs(value)) - Math.Log10(32767)) / Math.Log10(2)));
 
             firstWord = (Int16)Math.Round(value * Math.Pow(2, secondWord));
 

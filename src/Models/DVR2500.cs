@@ -318,19 +318,19 @@ namespace DVR_Portal_2_0
             /// <summary>
             /// 电压匹配系统带宽
             /// </summary>
-            public override double CFG_VMATCH_BAND { get => (double)(((_Group0x63XX[(int)CFG_PS_ACTIVE, 30, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 30, 1]) * 0.1d); set { _Group0x63XX[(int)CFG_PS_ACTIVE, 30, 0] = (byte)((((ushort)Math.Round(value * 10d)) >> 8) & 0xFF); _Group0x63XX[(int)CFG_PS_ACTIVE, 30, 1] = (byte)((((ushort)Math.Round(value * 10d))) & 0xFF); } }
+            public override double CFG_VMATCH_BAND { get => ((_Group0x63XX[(int)CFG_PS_ACTIVE, 30, 0] << 8) + _Group0x63XX[(int)CFG_PS_ACTIVE, 30, 1]) * 0.1d; set { _Group0x63XX[(int)CFG_PS_ACTIVE, 30, 0] = (byte)((((ushort)Math.Round(value * 10d)) >> 8) & 0xFF); _Group0x63XX[(int)CFG_PS_ACTIVE, 30, 1] = (byte)((((ushort)Math.Round(value * 10d))) & 0xFF); } }
             /// <summary>
             /// PROT_LEVEL_NCA_ST09 启用发电机停止保护 [2/3 相线电压 / 400 设置]
             /// </summary>
-            public override double PROT_LEVEL_NCA_ST09 { get => (double)(((_Group0x70XX[(int)CFG_PS_ACTIVE, 13, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 13, 1]) * 0.1d); set { _Group0x70XX[(int)CFG_PS_ACTIVE, 13, 0] = (byte)((((ushort)Math.Round(value * 10d)) >> 8) & 0xFF); _Group0x70XX[(int)CFG_PS_ACTIVE, 13, 1] = (byte)((((ushort)Math.Round(value * 10d))) & 0xFF); } }
+            public override double PROT_LEVEL_NCA_ST09 { get => ((_Group0x70XX[(int)CFG_PS_ACTIVE, 13, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 13, 1]) * 0.1d; set { _Group0x70XX[(int)CFG_PS_ACTIVE, 13, 0] = (byte)((((ushort)Math.Round(value * 10d)) >> 8) & 0xFF); _Group0x70XX[(int)CFG_PS_ACTIVE, 13, 1] = (byte)((((ushort)Math.Round(value * 10d))) & 0xFF); } }
             /// <summary>
             /// PROT_LEVEL_NCA_AUX_LOS 启用发电机停止保护 [CT 线路丢失设置]
             /// </summary>
-            public override double PROT_LEVEL_NCA_AUX_LOS { get => (double)(((_Group0x70XX[(int)CFG_PS_ACTIVE, 14, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 14, 1]) * 0.001d); set { _Group0x70XX[(int)CFG_PS_ACTIVE, 14, 0] = (byte)((((ushort)Math.Round(value * 1000d)) >> 8) & 0xFF); _Group0x70XX[(int)CFG_PS_ACTIVE, 14, 1] = (byte)((((ushort)Math.Round(value * 1000d))) & 0xFF); } }
+            public override double PROT_LEVEL_NCA_AUX_LOS { get => ((_Group0x70XX[(int)CFG_PS_ACTIVE, 14, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 14, 1]) * 0.001d; set { _Group0x70XX[(int)CFG_PS_ACTIVE, 14, 0] = (byte)((((ushort)Math.Round(value * 1000d)) >> 8) & 0xFF); _Group0x70XX[(int)CFG_PS_ACTIVE, 14, 1] = (byte)((((ushort)Math.Round(value * 1000d))) & 0xFF); } }
             /// <summary>
             /// PROT_LEVEL_NCA_BAT_LOW 启用发电机停止保护 [直流电压偏低设置]
             /// </summary>
-            public override double PROT_LEVEL_NCA_BAT_LOW { get => (double)(((_Group0x70XX[(int)CFG_PS_ACTIVE, 15, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 15, 1]) * 0.01d); set { _Group0x70XX[(int)CFG_PS_ACTIVE, 15, 0] = (byte)((((ushort)Math.Round(value * 100d)) >> 8) & 0xFF); _Group0x70XX[(int)CFG_PS_ACTIVE, 15, 1] = (byte)((((ushort)Math.Round(value * 100d))) & 0xFF); } }
+            public override double PROT_LEVEL_NCA_BAT_LOW { get => ((_Group0x70XX[(int)CFG_PS_ACTIVE, 15, 0] << 8) + _Group0x70XX[(int)CFG_PS_ACTIVE, 15, 1]) * 0.01d; set { _Group0x70XX[(int)CFG_PS_ACTIVE, 15, 0] = (byte)((((ushort)Math.Round(value * 100d)) >> 8) & 0xFF); _Group0x70XX[(int)CFG_PS_ACTIVE, 15, 1] = (byte)((((ushort)Math.Round(value * 100d))) & 0xFF); } }
             /// <summary>
             /// PROT_LEVEL_NCA_OCKT 启用发电机停止保护 [过负荷保护率设置]
             /// </summary>
