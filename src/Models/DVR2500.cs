@@ -9,9 +9,6 @@ namespace DVR_Portal_2_0
         /// </summary>
         public class DVR2500 : DVR
         {
-            #region Field
-
-            #endregion Field
             #region Property
 
             public override byte[,] Group0x80XX { get => _Group0x80XX; set => _Group0x80XX = value; }
