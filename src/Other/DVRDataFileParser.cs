@@ -613,7 +613,7 @@ namespace DVR_Portal_2_0.Other
             return currentSettingValue;
         }
 
-        protected static T ParseFrameSizeEnum<T>(XElement settingsSection, string settingName, T currentFramneSize, XElement limitsSection, string preset, List<string> parseMesssages)
+        protected static T ParseFrameSizeEnum<T>(XElement settingsSection, string settingName, T currentFrameSize, XElement limitsSection, string preset, List<string> parseMesssages)
             where T : struct, IConvertible
         {
             var supportedSettingValues = limitsSection.Element(settingName).Value.Split(',');
@@ -636,7 +636,7 @@ namespace DVR_Portal_2_0.Other
             }
 
             // impossible case? If we don't have supported frame size values, use current one...
-            return currentFramneSize;
+            return currentFrameSize;
         }
 
         protected static double GetDouble(XElement settingsSection, string settingName, XElement limitsSection, string preset, List<string> parseMesssages)

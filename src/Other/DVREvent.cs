@@ -551,9 +551,9 @@ namespace DVR_Portal_2_0.Other
                 var t = new DateTime(int.Parse(Items["Year"].Value.ToString()) + 2000, int.Parse(Items["Month"].Value.ToString()),
                         int.Parse(Items["Day"].Value.ToString()), int.Parse(Items["Hour"].Value.ToString()),
                         int.Parse(Items["Minute"].Value.ToString()), int.Parse(Items["Second"].Value.ToString())) - new DateTime(2017, 1, 1, 0, 0, 0);
-                var hou = (int)t.TotalHours;
+                var hours = (int)t.TotalHours;
 
-                return hou.ToString("D2") + ":" + t.Minutes.ToString("D2") + ":" + t.Seconds.ToString("D2");
+                return hours.ToString("D2") + ":" + t.Minutes.ToString("D2") + ":" + t.Seconds.ToString("D2");
             }
         }
 

@@ -73,10 +73,10 @@ namespace DVR_Portal_2_0.Other
 
                 foreach (DataRow row in dataSet.Tables[1].Rows)
                 {
-                    string ra = row.ItemArray.GetValue(0).ToString();
-                    if (_newParameters.Contains(ra, StringComparer.InvariantCultureIgnoreCase))
+                    string parameterName = row.ItemArray.GetValue(0).ToString();
+                    if (_newParameters.Contains(parameterName, StringComparer.InvariantCultureIgnoreCase))
                     {
-                        if (string.Equals(ra, "AuxInputType", StringComparison.InvariantCultureIgnoreCase))
+                        if (string.Equals(parameterName, "AuxInputType", StringComparison.InvariantCultureIgnoreCase))
                         {
                             string aux;
                             if (sourceDataType == DeviceType.DVR2000ECPlus)
@@ -94,18 +94,18 @@ namespace DVR_Portal_2_0.Other
 
                             if (string.Equals(aux, "Auxillary-Control", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                newParameterValues[ra] = "Auxillary-Control1";
+                                newParameterValues[parameterName] = "Auxillary-Control1";
                             }
                             else if (string.Equals(aux, "Auxillary-Control4-20mA", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                newParameterValues[ra] = "Auxillary-Control2";
+                                newParameterValues[parameterName] = "Auxillary-Control2";
                             }
                             else
                             {
-                                newParameterValues[ra] = "Auxillary-OFF";
+                                newParameterValues[parameterName] = "Auxillary-OFF";
                             }
                         }
-                        else if (string.Equals(ra, "ReversePowerThreshold", StringComparison.InvariantCultureIgnoreCase))
+                        else if (string.Equals(parameterName, "ReversePowerThreshold", StringComparison.InvariantCultureIgnoreCase))
                         {
                             string val;
                             if (sourceDataType == DeviceType.DVR2000ECPlus)
@@ -124,35 +124,35 @@ namespace DVR_Portal_2_0.Other
                             if (float.TryParse(val, NumberStyles.Float, CultureInfo.InvariantCulture, out valfloat))
                             {
                                 valfloat = (float)Math.Round(valfloat, 2) * -1; //negate and round off to 2 decimal places
-                                newParameterValues[ra] = valfloat.ToString(CultureInfo.InvariantCulture);
+                                newParameterValues[parameterName] = valfloat.ToString(CultureInfo.InvariantCulture);
                             }
                         }
                         else if (sourceDataType == DeviceType.DVR2000ECPlus)
                         {
-                            newParameterValues[ra] = row.ItemArray.GetValue(2).ToString();
+                            newParameterValues[parameterName] = row.ItemArray.GetValue(2).ToString();
                         }
                         else if (sourceDataType == DeviceType.DVR2000EPlus)
                         {
-                            newParameterValues[ra] = row.ItemArray.GetValue(3).ToString();
+                            newParameterValues[parameterName] = row.ItemArray.GetValue(3).ToString();
                         }
                         else if (sourceDataType == DeviceType.DVR2000EPlusRev)
                         {
-                            newParameterValues[ra] = row.ItemArray.GetValue(4).ToString();
+                            newParameterValues[parameterName] = row.ItemArray.GetValue(4).ToString();
                         }
                     }
-                    if (_dvr16_UniqParm.Contains(ra, StringComparer.InvariantCultureIgnoreCase))
+                    if (_dvr16_UniqParm.Contains(parameterName, StringComparer.InvariantCultureIgnoreCase))
                     {
                         if (sourceDataType == DeviceType.DVR2000ECPlus)
                         {
-                            newUniqParameterValues[ra] = row.ItemArray.GetValue(2).ToString();
+                            newUniqParameterValues[parameterName] = row.ItemArray.GetValue(2).ToString();
                         }
                         else if (sourceDataType == DeviceType.DVR2000EPlus)
                         {
-                            newUniqParameterValues[ra] = row.ItemArray.GetValue(3).ToString();
+                            newUniqParameterValues[parameterName] = row.ItemArray.GetValue(3).ToString();
                         }
                         else if (sourceDataType == DeviceType.DVR2000EPlusRev)
                         {
-                            newUniqParameterValues[ra] = row.ItemArray.GetValue(4).ToString();
+                            newUniqParameterValues[parameterName] = row.ItemArray.GetValue(4).ToString();
                         }
                     }
                 }
