@@ -339,9 +339,9 @@ namespace DVR_Portal_2_0.ViewModels
                 StopDVRReading();
 
                 // Get the group 0x80xx data from the DVR to determine the number of events stored and Event indices
-                var dvr2500 = _controlData.CurrentDVR;
-                dvr2500.Group0x80XX = _controlData.CurrentProtocol.Read(dvr2500.Group0x80XXStartAddress, dvr2500.Group0x80XXNumberOfRegisters);
-                if ((dvr2500.EVENT_NEWEST == 0) && (dvr2500.EVENT_OLDEST == 1))
+                var dvr = _controlData.CurrentDVR;
+                dvr.Group0x80XX = _controlData.CurrentProtocol.Read(dvr.Group0x80XXStartAddress, dvr.Group0x80XXNumberOfRegisters);
+                if ((dvr.EVENT_NEWEST == 0) && (dvr.EVENT_OLDEST == 1))
                 {
                     // There are no events logged
                     MessageBox.Show("There are no events logged in the DVR store.", "No Events Logged", MessageBoxButton.OK, MessageBoxImage.Information);
@@ -357,10 +357,10 @@ namespace DVR_Portal_2_0.ViewModels
                 OnPropertyChanged("StatusWindowDisplay");
                 OnPropertyChanged("StatusWindowZIndex");
 
-                if (dvr2500.EVENT_NEWEST >= dvr2500.EVENT_OLDEST)
+                if (dvr.EVENT_NEWEST >= dvr.EVENT_OLDEST)
                 {
                     //  Start reading the newest event first
-                    for (int idx = dvr2500.EVENT_NEWEST; idx >= dvr2500.EVENT_OLDEST; idx--)
+                    for (int idx = dvr.EVENT_NEWEST; idx >= dvr.EVENT_OLDEST; idx--)
                     {
                         if (!ReadEvent(idx))
                             break;
@@ -370,14 +370,14 @@ namespace DVR_Portal_2_0.ViewModels
                 else
                 {
                     // First read from the newest down to 1
-                    for (int idx = dvr2500.EVENT_NEWEST; idx >= 1; idx--)
+                    for (int idx = dvr.EVENT_NEWEST; idx >= 1; idx--)
                     {
                         if (!ReadEvent(idx))
                             return;
                     }
 
                     // Now read the remaining events
-                    for (int idx = 80; idx >= dvr2500.EVENT_OLDEST; idx--)
+                    for (int idx = 80; idx >= dvr.EVENT_OLDEST; idx--)
                     {
                         if (!ReadEvent(idx))
                             break;
@@ -402,7 +402,7 @@ namespace DVR_Portal_2_0.ViewModels
         private bool ReadEvent(int eventIndex)
         {
             int retryNmbr = 0;   // the number of failed attempts to read the same event before giving up
-            var dvr2500 = _controlData.CurrentDVR;
+            var dvr = _controlData.CurrentDVR;
 
             while (true)
             {
@@ -419,65 +419,65 @@ namespace DVR_Portal_2_0.ViewModels
                 Thread.Sleep(70);
 
                 // Check the state of the transfer
-                byte[,] status = _controlData.CurrentProtocol.Read(dvr2500.Group0x80XXStartAddress, 1);
+                byte[,] status = _controlData.CurrentProtocol.Read(dvr.Group0x80XXStartAddress, 1);
                 if (status[0, 1] == 0x00)
                 {
-                    dvr2500.Group0x80XX = _controlData.CurrentProtocol.Read(dvr2500.Group0x80XXStartAddress, dvr2500.Group0x80XXNumberOfRegisters);
+                    dvr.Group0x80XX = _controlData.CurrentProtocol.Read(dvr.Group0x80XXStartAddress, dvr.Group0x80XXNumberOfRegisters);
 
                     // Fastest way to determine if the event is valid is simply check the Event Code field which = eventIndx + 100
-                    if (dvr2500.EVENT_CODE == eventIndex + 100)     // Read line 0 is index 100 ...
+                    if (dvr.EVENT_CODE == eventIndex + 100)     // Read line 0 is index 100 ...
                     {
                         // add the values the event object containing the data into the View
                         var ev = new DVREvent();
 
-                        ev.Items["Event Code"].Value = dvr2500.EVENT_INDEX; // The View display item cwith the EventCode Value
-                        ev.Items["Year"].Value = dvr2500.EVENT_YEAR;
-                        ev.Items["Month"].Value = dvr2500.EVENT_MONTH;
-                        ev.Items["Day"].Value = dvr2500.EVENT_DAY;
-                        ev.Items["Hour"].Value = dvr2500.EVENT_HOUR;
-                        ev.Items["Minute"].Value = dvr2500.EVENT_MINUTE;
-                        ev.Items["Second"].Value = dvr2500.EVENT_SECOND;
-                        ev.Items["AverageLineToLineVoltage"].Value = dvr2500.EVENT_DATA_00;
-                        ev.Items["PhaseCurrent"].Value = dvr2500.EVENT_DATA_01;
-                        ev.Items["Real Power"].Value = dvr2500.EVENT_DATA_02;
-                        ev.Items["Apparent Power"].Value = dvr2500.EVENT_DATA_03;
-                        ev.Items["Field Current"].Value = dvr2500.EVENT_DATA_04;
-                        ev.Items["Generator Speed"].Value = dvr2500.EVENT_DATA_05;
-                        ev.Items["Auxiliary Input"].Value = dvr2500.EVENT_DATA_06;
-                        ev.Items["Generator Temp1"].Value = dvr2500.EVENT_DATA_07;
-                        ev.Items["Generator Temp2"].Value = dvr2500.EVENT_DATA_08;
-                        ev.Items["Generator Temp3"].Value = dvr2500.EVENT_DATA_09;
-                        ev.Items["Generator Temp4"].Value = dvr2500.EVENT_DATA_10;
-                        ev.Items["Generator Temp5"].Value = dvr2500.EVENT_DATA_11;
-                        ev.Items["Generator Temp6"].Value = dvr2500.EVENT_DATA_12;
-                        ev.Items["Generator Temp7"].Value = dvr2500.EVENT_DATA_13;
-                        ev.Items["Generator Temp8"].Value = dvr2500.EVENT_DATA_14;
-                        ev.Items["Internal Power Supply 9V"].Value = ((dvr2500.EVENT_DATA_15 & 0x0001) == 0x0001) ? "PASS" : "FAIL";
-                        ev.Items["Internal Power Supply 5V"].Value = ((dvr2500.EVENT_DATA_15 & 0x0002) == 0x0002) ? "PASS" : "FAIL";
-                        ev.Items["Battery Power Supply"].Value = dvr2500.EVENT_DATA_16;
-                        ev.Items["TotalSetpointContribution"].Value = dvr2500.EVENT_DATA_17;
-                        ev.Items["Permanent Magnet Voltage"].Value = dvr2500.EVENT_DATA_18;
-                        ev.Items["Rated Power"].Value = dvr2500.EVENT_DATA_19;
-                        ev.Items["Rated Power Factor"].Value = dvr2500.EVENT_DATA_20;
-                        ev.Items["Regulation Setpoint"].Value = dvr2500.EVENT_DATA_21;
-                        ev.Items["Under Frequency Knee"].Value = dvr2500.EVENT_DATA_22;
-                        ev.Items["Under Frequency Slope"].Value = dvr2500.EVENT_DATA_23;
-                        ev.Items["Droop Percentage"].Value = dvr2500.EVENT_DATA_24;
-                        ev.Items["PTTransformerTurns"].Value = dvr2500.EVENT_DATA_25;
-                        ev.Items["CTTransformerTurns"].Value = dvr2500.EVENT_DATA_26;
-                        ev.Items["Regulation Mode"].Value = dvr2500.EVENT_DATA_27.ToString();
-                        ev.Items["DigitalIOUP"].Value = dvr2500.EVENT_DATA_28_UP.ToString();
-                        ev.Items["DigitalIODOWN"].Value = dvr2500.EVENT_DATA_28_DOWN.ToString();
-                        ev.Items["DigitalIOExcitationOFF"].Value = dvr2500.EVENT_DATA_28_EXCITATION_OFF.ToString();
-                        ev.Items["DigitalIODroopOFF"].Value = dvr2500.EVENT_DATA_28_DROOP_OFF.ToString();
-                        ev.Items["DigitalIOVARPFOFF"].Value = dvr2500.EVENT_DATA_28_VAR_PF_OFF.ToString();
-                        ev.Items["DigitalIORESET"].Value = dvr2500.EVENT_DATA_28_DVR_RESET.ToString();
-                        ev.Items["DigitalIOVoltageMatch"].Value = dvr2500.EVENT_DATA_28_VOLTAGE_MATCH.ToString();
-                        ev.Items["DigitalIOOutputContact"].Value = dvr2500.EVENT_DATA_28_OUTPUT_CONTACT.ToString();
-                        ev.Items["Generator Frame Size"].Value = dvr2500.EVENT_DATA_29.ToString().Substring(1, dvr2500.EVENT_DATA_29.ToString().Length - 1);
-                        ev.Items["Threshold Value"].Value = (short)((dvr2500.EVENT_DATA_30 & 0xFFFF0000) >> 16);
-                        ev.Items["Threshold Timer"].Value = dvr2500.EVENT_DATA_31;
-                        ev.Items["Current Preset Active"].Value = dvr2500.EVENT_DATA_32;
+                        ev.Items["Event Code"].Value = dvr.EVENT_INDEX; // The View display item cwith the EventCode Value
+                        ev.Items["Year"].Value = dvr.EVENT_YEAR;
+                        ev.Items["Month"].Value = dvr.EVENT_MONTH;
+                        ev.Items["Day"].Value = dvr.EVENT_DAY;
+                        ev.Items["Hour"].Value = dvr.EVENT_HOUR;
+                        ev.Items["Minute"].Value = dvr.EVENT_MINUTE;
+                        ev.Items["Second"].Value = dvr.EVENT_SECOND;
+                        ev.Items["AverageLineToLineVoltage"].Value = dvr.EVENT_DATA_00;
+                        ev.Items["PhaseCurrent"].Value = dvr.EVENT_DATA_01;
+                        ev.Items["Real Power"].Value = dvr.EVENT_DATA_02;
+                        ev.Items["Apparent Power"].Value = dvr.EVENT_DATA_03;
+                        ev.Items["Field Current"].Value = dvr.EVENT_DATA_04;
+                        ev.Items["Generator Speed"].Value = dvr.EVENT_DATA_05;
+                        ev.Items["Auxiliary Input"].Value = dvr.EVENT_DATA_06;
+                        ev.Items["Generator Temp1"].Value = dvr.EVENT_DATA_07;
+                        ev.Items["Generator Temp2"].Value = dvr.EVENT_DATA_08;
+                        ev.Items["Generator Temp3"].Value = dvr.EVENT_DATA_09;
+                        ev.Items["Generator Temp4"].Value = dvr.EVENT_DATA_10;
+                        ev.Items["Generator Temp5"].Value = dvr.EVENT_DATA_11;
+                        ev.Items["Generator Temp6"].Value = dvr.EVENT_DATA_12;
+                        ev.Items["Generator Temp7"].Value = dvr.EVENT_DATA_13;
+                        ev.Items["Generator Temp8"].Value = dvr.EVENT_DATA_14;
+                        ev.Items["Internal Power Supply 9V"].Value = ((dvr.EVENT_DATA_15 & 0x0001) == 0x0001) ? "PASS" : "FAIL";
+                        ev.Items["Internal Power Supply 5V"].Value = ((dvr.EVENT_DATA_15 & 0x0002) == 0x0002) ? "PASS" : "FAIL";
+                        ev.Items["Battery Power Supply"].Value = dvr.EVENT_DATA_16;
+                        ev.Items["TotalSetpointContribution"].Value = dvr.EVENT_DATA_17;
+                        ev.Items["Permanent Magnet Voltage"].Value = dvr.EVENT_DATA_18;
+                        ev.Items["Rated Power"].Value = dvr.EVENT_DATA_19;
+                        ev.Items["Rated Power Factor"].Value = dvr.EVENT_DATA_20;
+                        ev.Items["Regulation Setpoint"].Value = dvr.EVENT_DATA_21;
+                        ev.Items["Under Frequency Knee"].Value = dvr.EVENT_DATA_22;
+                        ev.Items["Under Frequency Slope"].Value = dvr.EVENT_DATA_23;
+                        ev.Items["Droop Percentage"].Value = dvr.EVENT_DATA_24;
+                        ev.Items["PTTransformerTurns"].Value = dvr.EVENT_DATA_25;
+                        ev.Items["CTTransformerTurns"].Value = dvr.EVENT_DATA_26;
+                        ev.Items["Regulation Mode"].Value = dvr.EVENT_DATA_27.ToString();
+                        ev.Items["DigitalIOUP"].Value = dvr.EVENT_DATA_28_UP.ToString();
+                        ev.Items["DigitalIODOWN"].Value = dvr.EVENT_DATA_28_DOWN.ToString();
+                        ev.Items["DigitalIOExcitationOFF"].Value = dvr.EVENT_DATA_28_EXCITATION_OFF.ToString();
+                        ev.Items["DigitalIODroopOFF"].Value = dvr.EVENT_DATA_28_DROOP_OFF.ToString();
+                        ev.Items["DigitalIOVARPFOFF"].Value = dvr.EVENT_DATA_28_VAR_PF_OFF.ToString();
+                        ev.Items["DigitalIORESET"].Value = dvr.EVENT_DATA_28_DVR_RESET.ToString();
+                        ev.Items["DigitalIOVoltageMatch"].Value = dvr.EVENT_DATA_28_VOLTAGE_MATCH.ToString();
+                        ev.Items["DigitalIOOutputContact"].Value = dvr.EVENT_DATA_28_OUTPUT_CONTACT.ToString();
+                        ev.Items["Generator Frame Size"].Value = dvr.EVENT_DATA_29.ToString().Substring(1, dvr.EVENT_DATA_29.ToString().Length - 1);
+                        ev.Items["Threshold Value"].Value = (short)((dvr.EVENT_DATA_30 & 0xFFFF0000) >> 16);
+                        ev.Items["Threshold Timer"].Value = dvr.EVENT_DATA_31;
+                        ev.Items["Current Preset Active"].Value = dvr.EVENT_DATA_32;
 
                         // Populate the display object but use the wpf dispatcher to cause the update VM display object to be on the UI thread
                         Dispatcher.Invoke(new Action(() =>
