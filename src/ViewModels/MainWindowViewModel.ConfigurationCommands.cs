@@ -18,7 +18,7 @@ namespace DVR_Portal_2_0.ViewModels
                 try
                 {
                     byte[,] newValues = new byte[,] { { _controlData.CurrentDVR.Group0x71XX[3, 0], _controlData.CurrentDVR.Group0x71XX[3, 1] } };
-                    _controlData.CurrentProtocol.Write(28931, newValues);
+                    _controlData.CurrentProtocol.Write(0x7103, newValues);
                 }
                 finally
                 {
@@ -37,7 +37,7 @@ namespace DVR_Portal_2_0.ViewModels
                 try
                 {
                     byte[,] newValues = new byte[,] { { _controlData.CurrentDVR.Group0x53XX[4, 0], _controlData.CurrentDVR.Group0x53XX[4, 1] } };
-                    _controlData.CurrentProtocol.Write(21252, newValues);
+                    _controlData.CurrentProtocol.Write(0x5304, newValues);
                     Thread.Sleep(DVR_REFRESH_RATE);
 
                     if (_controlData.CurrentDVR.CFG_FSIZE != DVR.FrameSize._CUST)
@@ -78,13 +78,13 @@ namespace DVR_Portal_2_0.ViewModels
 
                 try
                 {
-                    _controlData.CurrentProtocol.Write(21556, newValues0x54XX);
+                    _controlData.CurrentProtocol.Write(0x5434, newValues0x54XX);
                     
-                    _controlData.CurrentProtocol.Write(25347, newValues0x63XX1);
-                    _controlData.CurrentProtocol.Write(25355, newValues0x63XX2);
-                    _controlData.CurrentProtocol.Write(25359, newValues0x63XX3);
-                    _controlData.CurrentProtocol.Write(25361, newValues0x63XX4);
-                    _controlData.CurrentProtocol.Write(25366, newValues0x63XX5);
+                    _controlData.CurrentProtocol.Write(0x6303, newValues0x63XX1);
+                    _controlData.CurrentProtocol.Write(0x630B, newValues0x63XX2);
+                    _controlData.CurrentProtocol.Write(0x630F, newValues0x63XX3);
+                    _controlData.CurrentProtocol.Write(0x6311, newValues0x63XX4);
+                    _controlData.CurrentProtocol.Write(0x6316, newValues0x63XX5);
                 }
                 finally
                 {
@@ -125,9 +125,9 @@ namespace DVR_Portal_2_0.ViewModels
                     byte[,] newValues0x63XX2 = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[19, 0], _controlData.CurrentDVR.Group0x63XX[19, 1] } };
                     byte[,] newValues0x63XX3 = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[29, 0], _controlData.CurrentDVR.Group0x63XX[29, 1] } };
 
-                    _controlData.CurrentProtocol.Write(25354, newValues0x63XX1);
-                    _controlData.CurrentProtocol.Write(25363, newValues0x63XX2);
-                    _controlData.CurrentProtocol.Write(25373, newValues0x63XX3);
+                    _controlData.CurrentProtocol.Write(0x630A, newValues0x63XX1);
+                    _controlData.CurrentProtocol.Write(0x6313, newValues0x63XX2);
+                    _controlData.CurrentProtocol.Write(0x631D, newValues0x63XX3);
                 }
                 finally
                 {
@@ -143,7 +143,7 @@ namespace DVR_Portal_2_0.ViewModels
             {
                 StopDVRReading();
                 byte[,] newValues = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[18, 0], _controlData.CurrentDVR.Group0x63XX[18, 1] } };
-                WriteToDVR(25362, newValues, null, true);
+                WriteToDVR(0x6312, newValues, null, true);
             }
         }
 
@@ -208,15 +208,15 @@ namespace DVR_Portal_2_0.ViewModels
                                                             { _controlData.CurrentDVR.Group0x70XX[16, 0], _controlData.CurrentDVR.Group0x70XX[16, 1] },
                                                             { _controlData.CurrentDVR.Group0x70XX[17, 0], _controlData.CurrentDVR.Group0x70XX[17, 1] }};
 
-                    _controlData.CurrentProtocol.Write(21504, newValues0x54XX1);
-                    _controlData.CurrentProtocol.Write(21506, newValues0x54XX2);
-                    _controlData.CurrentProtocol.Write(21509, newValues0x54XX3);
-                    _controlData.CurrentProtocol.Write(21511, newValues0x54XX4);
-                    _controlData.CurrentProtocol.Write(21513, newValues0x54XX5);
-                    _controlData.CurrentProtocol.Write(21523, newValues0x54XX6);
-                    _controlData.CurrentProtocol.Write(21558, newValues0x54XX7);
-                    _controlData.CurrentProtocol.Write(21583, newValues0x54XX8);
-                    _controlData.CurrentProtocol.Write(28672, newValues0x70XX);
+                    _controlData.CurrentProtocol.Write(_controlData.CurrentDVR.Group0x54XXStartAddress, newValues0x54XX1);
+                    _controlData.CurrentProtocol.Write(0x5402, newValues0x54XX2);
+                    _controlData.CurrentProtocol.Write(0x5405, newValues0x54XX3);
+                    _controlData.CurrentProtocol.Write(0x5407, newValues0x54XX4);
+                    _controlData.CurrentProtocol.Write(0x5409, newValues0x54XX5);
+                    _controlData.CurrentProtocol.Write(0x5413, newValues0x54XX6);
+                    _controlData.CurrentProtocol.Write(0x5436, newValues0x54XX7);
+                    _controlData.CurrentProtocol.Write(0x544F, newValues0x54XX8);
+                    _controlData.CurrentProtocol.Write(_controlData.CurrentDVR.Group0x70XXStartAddress, newValues0x70XX);
                 
                     _configurationViewModel.UpdateProtectionSettings();
                 }
@@ -254,13 +254,13 @@ namespace DVR_Portal_2_0.ViewModels
 
                 try
                 {
-                    _controlData.CurrentProtocol.Write(21508, newValues0x54XX1);
-                    _controlData.CurrentProtocol.Write(21555, newValues0x54XX2);
-                    _controlData.CurrentProtocol.Write(21557, newValues0x54XX3);
+                    _controlData.CurrentProtocol.Write(0x5404, newValues0x54XX1);
+                    _controlData.CurrentProtocol.Write(0x5433, newValues0x54XX2);
+                    _controlData.CurrentProtocol.Write(0x5435, newValues0x54XX3);
 
-                    _controlData.CurrentProtocol.Write(25357, newValues0x63XX1);
-                    _controlData.CurrentProtocol.Write(25360, newValues0x63XX2);
-                    _controlData.CurrentProtocol.Write(25374, newValues0x63XX3);
+                    _controlData.CurrentProtocol.Write(0x630D, newValues0x63XX1);
+                    _controlData.CurrentProtocol.Write(0x6310, newValues0x63XX2);
+                    _controlData.CurrentProtocol.Write(0x631E, newValues0x63XX3);
 
                     _configurationViewModel.UpdateProtectionSettingLimits();
                 }
@@ -378,12 +378,12 @@ namespace DVR_Portal_2_0.ViewModels
 
                 try
                 {
-                    _controlData.CurrentProtocol.Write(21505, newValues0x54XX1);
-                    _controlData.CurrentProtocol.Write(21510, newValues0x54XX2);
-                    _controlData.CurrentProtocol.Write(21512, newValues0x54XX3);
-                    _controlData.CurrentProtocol.Write(21531, newValues0x54XX4);
-                    _controlData.CurrentProtocol.Write(21559, newValues0x54XX5);
-                    _controlData.CurrentProtocol.Write(21584, newValues0x54XX6);
+                    _controlData.CurrentProtocol.Write(0x5401, newValues0x54XX1);
+                    _controlData.CurrentProtocol.Write(0x5406, newValues0x54XX2);
+                    _controlData.CurrentProtocol.Write(0x5408, newValues0x54XX3);
+                    _controlData.CurrentProtocol.Write(0x541B, newValues0x54XX4);
+                    _controlData.CurrentProtocol.Write(0x5437, newValues0x54XX5);
+                    _controlData.CurrentProtocol.Write(0x5450, newValues0x54XX6);
                 }
                 finally
                 {
@@ -414,8 +414,8 @@ namespace DVR_Portal_2_0.ViewModels
                     byte[,] newValues0x63XX1 = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[7, 0], _controlData.CurrentDVR.Group0x63XX[7, 1] } };
                     byte[,] newValues0x63XX2 = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[9, 0], _controlData.CurrentDVR.Group0x63XX[9, 1] } };
 
-                    _controlData.CurrentProtocol.Write(25351, newValues0x63XX1);
-                    _controlData.CurrentProtocol.Write(25353, newValues0x63XX2);
+                    _controlData.CurrentProtocol.Write(0x6307, newValues0x63XX1);
+                    _controlData.CurrentProtocol.Write(0x6309, newValues0x63XX2);
                 }
                 finally
                 {
@@ -457,7 +457,7 @@ namespace DVR_Portal_2_0.ViewModels
                 StopDVRReading();
                 _controlData.CurrentDVR.CFG_EXT_CONT_MODE = (DVR.AdjustMode)e.IntValue;
                 byte[,] newValues = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[8, 0], _controlData.CurrentDVR.Group0x63XX[8, 1] } };
-                WriteToDVR(25352, newValues, null, true);
+                WriteToDVR(0x6308, newValues, null, true);
             }
         }
 
@@ -468,7 +468,7 @@ namespace DVR_Portal_2_0.ViewModels
                 StopDVRReading();
                 _controlData.CurrentDVR.CFG_PS_EDIT_MODE = (DVR.PresetEditMode)e.IntValue;
                 byte[,] newValues = new byte[,] { { _controlData.CurrentDVR.Group0x53XX[1, 0], _controlData.CurrentDVR.Group0x53XX[1, 1] } };
-                WriteToDVR(21249, newValues, null, true);
+                WriteToDVR(0x5301, newValues, null, true);
             }
         }
 
@@ -479,7 +479,7 @@ namespace DVR_Portal_2_0.ViewModels
                 StopDVRReading();
                 _controlData.CurrentDVR.POL_DROOP_OFF = (DVR.SignalPolarity)e.IntValue;
                 byte[,] newValues = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[0, 0], _controlData.CurrentDVR.Group0x63XX[0, 1] } };
-                WriteToDVR(25344, newValues, null, true);
+                WriteToDVR(_controlData.CurrentDVR.Group0x63XXStartAddress, newValues, null, true);
             }
         }
 
@@ -490,7 +490,7 @@ namespace DVR_Portal_2_0.ViewModels
                 StopDVRReading();
                 _controlData.CurrentDVR.POL_EXC_OFF = (DVR.SignalPolarity)e.IntValue;
                 byte[,] newValues = new byte[,] { { _controlData.CurrentDVR.Group0x63XX[0, 0], _controlData.CurrentDVR.Group0x63XX[0, 1] } };
-                WriteToDVR(25344, newValues, null, true);
+                WriteToDVR(_controlData.CurrentDVR.Group0x63XXStartAddress, newValues, null, true);
             }
         }
         #endregion

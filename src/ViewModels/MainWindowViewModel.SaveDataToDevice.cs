@@ -57,7 +57,7 @@ namespace DVR_Portal_2_0.ViewModels
                         };
                         
                         // CFG_PS_ACTIVE_DISPLAY
-                        if (!WriteDataSync(21249, arrayCfgPsEditMode, 100))
+                        if (!WriteDataSync(0x5301, arrayCfgPsEditMode, 100))
                         {
                             return;
                         }
@@ -160,7 +160,7 @@ namespace DVR_Portal_2_0.ViewModels
                                 }
                             };
 
-                            if (!WriteDataSync(21249, arrayCfgPsEditMode, 100))
+                            if (!WriteDataSync(0x5301, arrayCfgPsEditMode, 100))
                             {
                                 return;
                             }

@@ -49,7 +49,7 @@ namespace DVR_Portal_2_0.ViewModels
                     data[0, 0] = _controlData.CurrentDVR.Group0x63XX[0, 0];
                     data[0, 1] = _controlData.CurrentDVR.Group0x63XX[0, 1];
 
-                    WriteToDVR(25344, data);
+                    WriteToDVR(_controlData.CurrentDVR.Group0x63XXStartAddress, data);
 
                 }
 
@@ -73,7 +73,7 @@ namespace DVR_Portal_2_0.ViewModels
                     data[0, 0] = _controlData.CurrentDVR.Group0x63XX[0, 0];
                     data[0, 1] = _controlData.CurrentDVR.Group0x63XX[0, 1];
 
-                    WriteToDVR(25344, data);
+                    WriteToDVR(_controlData.CurrentDVR.Group0x63XXStartAddress, data);
 
                 }
 
@@ -118,8 +118,8 @@ namespace DVR_Portal_2_0.ViewModels
                     // Write the data out to the DVR
                     try
                     {
-                        _controlData.CurrentProtocol.Write(25364, data1);
-                        _controlData.CurrentProtocol.Write(25369, data2);
+                        _controlData.CurrentProtocol.Write(0x6314, data1);
+                        _controlData.CurrentProtocol.Write(0x6319, data2);
                     }
                     finally
                     {
@@ -204,7 +204,7 @@ namespace DVR_Portal_2_0.ViewModels
                     data[28, 0] = _controlData.CurrentDVR.Group0x60XX[28, 0]; data[28, 1] = _controlData.CurrentDVR.Group0x60XX[28, 1];
 
                     // Write the data out to the DVR
-                    WriteToDVR(24576, data, () =>
+                    WriteToDVR(_controlData.CurrentDVR.Group0x60XXStartAddress, data, () =>
                     {
                         _controlData.ReadAllData = true;
                     });
@@ -317,13 +317,13 @@ namespace DVR_Portal_2_0.ViewModels
                     data3[6, 0] = _controlData.CurrentDVR.Group0x51XX[86, 0]; data3[6, 1] = _controlData.CurrentDVR.Group0x51XX[86, 1];
                     data3[7, 0] = _controlData.CurrentDVR.Group0x51XX[87, 0]; data3[7, 1] = _controlData.CurrentDVR.Group0x51XX[87, 1];
 
-                    _controlData.CurrentProtocol.Write(20768, data0);
+                    _controlData.CurrentProtocol.Write(0x5120, data0);
                     Thread.Sleep(200);
-                    _controlData.CurrentProtocol.Write(20784, data1);
+                    _controlData.CurrentProtocol.Write(0x5130, data1);
                     Thread.Sleep(200);
-                    _controlData.CurrentProtocol.Write(20800, data2);
+                    _controlData.CurrentProtocol.Write(0x5140, data2);
                     Thread.Sleep(200);
-                    _controlData.CurrentProtocol.Write(20816, data3);
+                    _controlData.CurrentProtocol.Write(0x5150, data3);
                 }
                 finally
                 {
@@ -410,12 +410,12 @@ namespace DVR_Portal_2_0.ViewModels
                 byte[,] data = new byte[1, 2];
                 data[0, 0] = 0x00;
                 data[0, 1] = (byte)eventIndex;
-                _controlData.CurrentProtocol.Write(32771, data);
+                _controlData.CurrentProtocol.Write(0x8003, data);
                 Thread.Sleep(70);
 
                 // Request the event data transfer
                 data[0, 1] = 0x01;
-                _controlData.CurrentProtocol.Write(32768, data);
+                _controlData.CurrentProtocol.Write(_controlData.CurrentDVR.Group0x80XXStartAddress, data);
                 Thread.Sleep(70);
 
                 // Check the state of the transfer
