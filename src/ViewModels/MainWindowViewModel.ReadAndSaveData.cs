@@ -706,7 +706,7 @@ namespace DVR_Portal_2_0.ViewModels
             while(true) 
             {
                 byte[,] data = controlData.CurrentProtocol.Read(
-                            0x5000,
+                            controlData.CurrentDVR.Group0x50XXStartAddress,
                             1);
 
                 if(data[0,1] == 0)

@@ -639,7 +639,7 @@ namespace DVR_Portal_2_0.ViewModels
                 try
                 {
                     // write the 6 values at once
-                    _controlData.CurrentProtocol.Write(0x6200, buffer);
+                    _controlData.CurrentProtocol.Write(_controlData.CurrentDVR.Group0x62XXStartAddress, buffer);
                 }
                     finally
                 {

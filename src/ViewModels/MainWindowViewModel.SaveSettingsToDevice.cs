@@ -34,8 +34,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x51XX[86, 0], _controlData.CurrentDVR.Group0x51XX[86, 1]},
                 {_controlData.CurrentDVR.Group0x51XX[87, 0], _controlData.CurrentDVR.Group0x51XX[87, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("5148",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x5148,
                                customerTags,
                                0))
                 return;
@@ -45,8 +44,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x53XX[4, 0], _controlData.CurrentDVR.Group0x53XX[4, 1]},
                 {_controlData.CurrentDVR.Group0x53XX[5, 0], _controlData.CurrentDVR.Group0x53XX[5, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("5302",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x5302,
                                operatingModes,
                                0))
                 return;
@@ -62,8 +60,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x62XX[8, 0], _controlData.CurrentDVR.Group0x62XX[8, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[9, 0], _controlData.CurrentDVR.Group0x62XX[9, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("6200",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(_controlData.CurrentDVR.Group0x62XXStartAddress,
                                 avrFcrGains,
                                 0))
                 return;
@@ -75,8 +72,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x62XX[16, 0], _controlData.CurrentDVR.Group0x62XX[16, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[17, 0], _controlData.CurrentDVR.Group0x62XX[17, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("620C",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x620C,
                                 varGains,
                                 0))
                 return;
@@ -94,8 +90,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x62XX[28, 0], _controlData.CurrentDVR.Group0x62XX[28, 1]},
                 {_controlData.CurrentDVR.Group0x62XX[29, 0], _controlData.CurrentDVR.Group0x62XX[29, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("6212",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x6212,
                                 pfPlGains,
                                 0))
                 return;
@@ -104,8 +99,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x54XX[1, 0], _controlData.CurrentDVR.Group0x54XX[1, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[2, 0], _controlData.CurrentDVR.Group0x54XX[2, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("5400",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(_controlData.CurrentDVR.Group0x54XXStartAddress,
                                 protectionSettings,
                                 0))
                 return;
@@ -135,8 +129,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x54XX[26, 0], _controlData.CurrentDVR.Group0x54XX[26, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[27, 0], _controlData.CurrentDVR.Group0x54XX[27, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("5404",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x5404,
                                 protectionSettings2,
                                 300))
                 return;
@@ -166,8 +159,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x54XX[50, 0], _controlData.CurrentDVR.Group0x54XX[50, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[51, 0], _controlData.CurrentDVR.Group0x54XX[51, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("541C",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x541C,
                                protectionSettings3,
                                DVR_REFRESH_RATE))
                 return;
@@ -204,8 +196,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x54XX[81, 0], _controlData.CurrentDVR.Group0x54XX[81, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[82, 0], _controlData.CurrentDVR.Group0x54XX[82, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("5434",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x5434,
                                 protectionSettings4,
                                 DVR_REFRESH_RATE))
                 return;
@@ -240,16 +231,14 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x54XX[110, 0], _controlData.CurrentDVR.Group0x54XX[110, 1]},
                 {_controlData.CurrentDVR.Group0x54XX[111, 0], _controlData.CurrentDVR.Group0x54XX[111, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("5453",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x5453,
                                 protectionSettings5,
                                 300))
                 return;
             
             var polarities = new byte[,] {{_controlData.CurrentDVR.Group0x63XX[0, 0], _controlData.CurrentDVR.Group0x63XX[0, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("6300",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(_controlData.CurrentDVR.Group0x63XXStartAddress,
                                 polarities,
                                 0))
                 return;
@@ -265,8 +254,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x63XX[11, 0], _controlData.CurrentDVR.Group0x63XX[11, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[12, 0], _controlData.CurrentDVR.Group0x63XX[12, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("6303",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x6303,
                                 configurationSettings,
                                 300))
                 return;
@@ -290,8 +278,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x63XX[29, 0], _controlData.CurrentDVR.Group0x63XX[29, 1]},
                 {_controlData.CurrentDVR.Group0x63XX[30, 0], _controlData.CurrentDVR.Group0x63XX[30, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("630D",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x630D,
                                 configurationSettings2,
                                 0))
                 return;
@@ -299,8 +286,7 @@ namespace DVR_Portal_2_0.ViewModels
             var lossOfSensingLevels = new byte[,] {{_controlData.CurrentDVR.Group0x70XX[0, 0], _controlData.CurrentDVR.Group0x70XX[0, 1]},
                 {_controlData.CurrentDVR.Group0x70XX[1, 0], _controlData.CurrentDVR.Group0x70XX[1, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("7000",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(_controlData.CurrentDVR.Group0x70XXStartAddress,
                                 lossOfSensingLevels,
                                 0))
                 return;
@@ -309,8 +295,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x70XX[14, 0], _controlData.CurrentDVR.Group0x70XX[14, 1]},
                 {_controlData.CurrentDVR.Group0x70XX[15, 0], _controlData.CurrentDVR.Group0x70XX[15, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("700D",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(0x700D,
                                 batteryAndAuxLevels,
                                 300))
                 return;
@@ -345,8 +330,7 @@ namespace DVR_Portal_2_0.ViewModels
                 {_controlData.CurrentDVR.Group0x60XX[27, 0], _controlData.CurrentDVR.Group0x60XX[27, 1]},
                 {_controlData.CurrentDVR.Group0x60XX[28, 0], _controlData.CurrentDVR.Group0x60XX[28, 1]}};
 
-            if (!WriteDataSync(ushort.Parse("6000",
-                                            System.Globalization.NumberStyles.HexNumber),
+            if (!WriteDataSync(_controlData.CurrentDVR.Group0x60XXStartAddress,
                                 canSettings,
                                 0))
                 return;
